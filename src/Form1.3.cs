@@ -63,7 +63,7 @@ namespace ZenvaRel {
         /// <summary>
         /// 遅延再生(ON/OFF/NUD)
         /// </summary>
-        private void SetNextPlayEnable(bool enable, NumericUpDown timerUpDown = null) {
+        private void SetNextPlayEnable(bool enable = false, NumericUpDown timerUpDown = null) {
             if(timerUpDown != null) ProgressBarDelayPlay.Duration = timerUpDown.Value == 0 ? 50 : timerUpDown.Value * 1000;
             ProgressBarDelayPlay.TimerEnabled = enable;
         }

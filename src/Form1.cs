@@ -585,12 +585,7 @@ namespace ZenvaRel
             catch (Exception) { }
             finally
             {
-                WakeupControl(
-                    dongleInfo.Status,
-                    dongleInfo.HighlightSecond,
-                    dongleInfo.License_PSCMP,
-                    dongleInfo.StatusPSCMP
-                );
+                WakeupControl(dongleInfo);
             }
         }
 

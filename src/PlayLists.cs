@@ -66,9 +66,9 @@ namespace ZenvaRel
         {
             switch (comboIdx)
             {
-                case 0: return Encoding.GetEncoding("Shift_JIS");
+                case 0: return new UTF8Encoding(true);
 
-                case 1: return new UTF8Encoding(true);
+                case 1: return Encoding.GetEncoding("Shift_JIS");
 
                 default: return null;
             }
@@ -80,7 +80,7 @@ namespace ZenvaRel
         private void LoadPlayListFile__m3u_Origin(string filePath, string playlistFilename)
         {
             Regex regex = new Regex(@"^(.*?,)(.*)$");
-            int i = Convert.ToInt32(IsExtensionM3U8(filePath));
+            int i = Convert.ToInt32(!IsExtensionM3U8(filePath));
             using (StreamReader reader = new StreamReader(filePath, GetPlaylistEncoding(i)))
             {
                 string path = null;
@@ -125,7 +125,7 @@ namespace ZenvaRel
         }
         private void LoadPlayListFile__m3u(string filePath, string playlistFilename)
         {
-            var encoding = IsExtensionM3U8(filePath) ? GetPlaylistEncoding(1) : GetPlaylistEncoding(CmbPlaylistEncoding_m3u);
+            var encoding = IsExtensionM3U8(filePath) ? GetPlaylistEncoding(0) : GetPlaylistEncoding(CmbPlaylistEncoding_m3u);
 
             using (var stream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
             {
