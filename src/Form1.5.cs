@@ -135,6 +135,8 @@ namespace ZenvaRel
         /// </summary>
         private void ShowProgressBar(bool show)
         {
+            //波形が描けていないときは通常のプログレスバーのまま
+            show = show || play_progressBox_All.BackgroundImage == null;
             play_progressBar.Visible = show;
             play_progressBox_All.Visible = !show;
             play_progressBox_Now.Visible = !show;
@@ -152,7 +154,8 @@ namespace ZenvaRel
 
             try
             {
-                Size size = play_progressBox_All.Size;
+                //隠れている波形表示は大きさが更新されないので、表示中のバーの幅で描く
+                Size size = new Size(play_progressBar.Visible ? play_progressBar.Width : play_progressBox_All.Width, play_progressBox_All.Height);
                 Image imageAll;
                 Image imageNow;
                 var renderer = new WaveFormRenderer();
@@ -167,6 +170,10 @@ namespace ZenvaRel
                 {
                     play_progressBox_All.BackgroundImage = imageAll;
                     play_progressBox_Now.BackgroundImage = imageNow;
+                    if (IsPlaying)
+                    {
+                        ShowProgressBar(false);
+                    }
                 }));
             }
             catch (Exception)

@@ -4,6 +4,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using NAudio.Wave;
 
 namespace WMPLib
@@ -221,6 +222,13 @@ namespace WMPLib
         private void SetState(WMPPlayState state)
         {
             playState = state;
+            //再生開始は COM と同じく呼び出し元の処理が終わってから届く (停止などはその場で届く)
+            var context = SynchronizationContext.Current;
+            if (state == WMPPlayState.wmppsPlaying && context != null)
+            {
+                context.Post(_ => { if (playState == state) PlayStateChange?.Invoke((int)state); }, null);
+                return;
+            }
             PlayStateChange?.Invoke((int)state);
         }
 
