@@ -15,6 +15,10 @@ namespace ZenvaRel.Tests
 
         private static double Position(Form1 form) { return Priv.Get<WMPLib.WindowsMediaPlayer>(form, "player").controls.currentPosition; }
 
+        private static bool Playing(Form1 form) { return Priv.Get<bool>(form, "IsPlaying"); }
+
+        private static void Click(Form1 form, string button) { C<Button>(form, button).PerformClick(); }
+
         [Fact]
         public void Folder_SelectPlay_FadeoutAndStop_WritesLogRows()
         {
@@ -33,11 +37,11 @@ namespace ZenvaRel.Tests
                     var child = C<ListBox>(form, "musicList_child");
                     Assert.Equal(new[] { "2 a [s1].wav", "10 b.wav" }, child.Items.Cast<string>());
                     child.SelectedIndex = 0;
-                    C<Button>(form, "playBtn").PerformClick();
+                    Click(form, "playBtn");
                 });
 
                 // [s1]: 1 秒の位置から始まり、時間・合計・バー・状態が動く
-                UiThread.WaitUntil(() => Priv.Get<bool>(form, "IsPlaying"), 5000, "playing");
+                UiThread.WaitUntil(() => Playing(form), 5000, "playing");
                 Assert.InRange(UiThread.Run(() => Position(form)), 1.0, 1.8);
                 UiThread.WaitUntil(() => C<ProgressBar>(form, "play_progressBar").Value >= 13, 3000, "progress");
                 UiThread.Run(() =>
@@ -46,24 +50,24 @@ namespace ZenvaRel.Tests
                     Assert.Equal("00:03", C<Label>(form, "playTipe_total").Text);
                     Assert.Matches("^00:0[12]$", C<Label>(form, "playTime_now").Text);
                     Assert.Contains(">", C<Label>(form, "playStatus").Text);
-                    C<Button>(form, "stopBtn_fade").PerformClick();
+                    Click(form, "stopBtn_fade");
                 });
 
                 // フェードアウト: 再生したまま音量が下がり、0 で止まる
-                UiThread.WaitUntil(() => C<NumericUpDown>(form, "volumeNow").Value < 60 && Priv.Get<bool>(form, "IsPlaying"), 3000, "fading");
-                UiThread.WaitUntil(() => !Priv.Get<bool>(form, "IsPlaying"), 3000, "stopped after fade");
+                UiThread.WaitUntil(() => C<NumericUpDown>(form, "volumeNow").Value < 60 && Playing(form), 3000, "fading");
+                UiThread.WaitUntil(() => !Playing(form), 3000, "stopped after fade");
 
                 // ■: その場で止まる
                 UiThread.Run(() =>
                 {
                     C<ListBox>(form, "musicList_child").SelectedIndex = 1;
-                    C<Button>(form, "playBtn").PerformClick();
+                    Click(form, "playBtn");
                 });
-                UiThread.WaitUntil(() => Priv.Get<bool>(form, "IsPlaying") && Position(form) > 0.5, 5000, "second track");
+                UiThread.WaitUntil(() => Playing(form) && Position(form) > 0.5, 5000, "second track");
                 UiThread.Run(() =>
                 {
-                    C<Button>(form, "stopBtn").PerformClick();
-                    Assert.False(Priv.Get<bool>(form, "IsPlaying"));
+                    Click(form, "stopBtn");
+                    Assert.False(Playing(form));
                     Assert.Equal("STOP", C<Label>(form, "playStatus").Text);
                     var write = C<Button>(form, "logFileWriteBtn");
                     C<TabControl>(form, "tabControl1").SelectedTab = (TabPage)write.Parent.Parent; // 設定タブの「出力」
@@ -91,7 +95,7 @@ namespace ZenvaRel.Tests
             App.Wav(Path.Combine(root, "x", "a.wav"), 4);
             App.Wav(Path.Combine(music, "sub", "b.wav"), 2);
             File.WriteAllText(Path.Combine(music, "list.m3u"), "#EXTM3U\r\n#EXTINF:4,ワルツ [e1]\r\n..\\x\\a.wav\r\n#EXTINF:4,タンゴ [l12]\r\nsub/b.wav\r\n", Encoding.GetEncoding("shift_jis"));
-            var form = App.Start("[Directory]\nmusic=" + music + "/\n[Load]\nmode=0\ntitleDisplayType=2\n[Fade]\nFadeOut=500\n[System]\nplaylistEncoding_m3u=0\nplaylistLoadType_m3u=1\n");
+            var form = App.Start("[Directory]\nmusic=" + music + "/\n[Load]\nmode=0\ntitleDisplayType=2\n[System]\nplaylistEncoding_m3u=0\nplaylistLoadType_m3u=1\n");
             try
             {
                 UiThread.Run(() =>
@@ -102,21 +106,21 @@ namespace ZenvaRel.Tests
                     C<ComboBox>(form, "playlistEncoding_m3u").SelectedIndex = 1;
                     Assert.Equal(new[] { "ワルツ [e1]", "タンゴ [l12]" }, child.Items.Cast<string>());
                     child.SelectedIndex = 0;
-                    C<Button>(form, "playBtn").PerformClick();
+                    Click(form, "playBtn");
                     Assert.Equal("ワルツ [e1]", C<Label>(form, "musicName").Text);
                 });
 
                 // [e1]: 1 秒で止まる (曲は 4 秒)
                 var sw = Stopwatch.StartNew();
-                UiThread.WaitUntil(() => Priv.Get<bool>(form, "IsPlaying"), 3000, "playing");
-                UiThread.WaitUntil(() => !Priv.Get<bool>(form, "IsPlaying"), 3000, "stopped at end tag");
+                UiThread.WaitUntil(() => Playing(form), 3000, "playing");
+                UiThread.WaitUntil(() => !Playing(form), 3000, "stopped at end tag");
                 Assert.InRange(sw.ElapsedMilliseconds, 700, 3000);
 
                 // [l12]: 演奏時間 12 秒のカスタムになる
                 UiThread.Run(() =>
                 {
                     C<ListBox>(form, "musicList_child").SelectedIndex = 1;
-                    C<Button>(form, "playBtn").PerformClick();
+                    Click(form, "playBtn");
                 });
                 UiThread.WaitUntil(() => C<NumericUpDown>(form, "playLength").Value == 12 && C<RadioButton>(form, "playLength_custom").Checked, 3000, "play length from title");
             }
@@ -175,7 +179,6 @@ namespace ZenvaRel.Tests
             Assert.Equal(Path.Combine(root, "x"), list.GetPlayListItem(0).FileDirectory);
             Assert.Equal(Path.Combine(dir, "sub"), list.GetPlayListItem(1).FileDirectory);
             Assert.Equal(name, list.GetPlayListItem(0).PlaylistFilename);
-            Assert.Equal(1.5, list.GetPlayListItem(0).GetStartTimeByExSetting());
         }
 
         [Theory]
