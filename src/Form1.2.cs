@@ -39,6 +39,11 @@ namespace ZenvaRel
                 {
                     log.Stop(player.controls.currentPosition.ToString(), player.controls.currentItem.duration.ToString());
                 }
+                //終了時刻が記録されていない再生記録があれば、終了時刻を補う
+                else if (log.IsNoEndTime() && player.controls.currentItem != null)
+                {
+                    log.Stop(player.controls.currentItem.duration.ToString(), player.controls.currentItem.duration.ToString());
+                }
                 player.close();
 
                 LogFileWrite();

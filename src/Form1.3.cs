@@ -443,6 +443,7 @@ namespace ZenvaRel {
             return Path.GetDirectoryName(Assembly.GetEntryAssembly().Location).TrimEnd('\\') + @"\music\";
         }
         private void Button1_Click_2(object sender, EventArgs e) {
+            DoSaveIni = true;
             WriteIniFile();
         }
 
@@ -450,7 +451,7 @@ namespace ZenvaRel {
         /// 再生ログ保存先フォルダを開く
         /// </summary>
         private void LogDir_open_Click(object sender, EventArgs e) {
-            Process.Start("EXPLORER.EXE", log.LogDir + @"\");
+            Process.Start("EXPLORER.EXE", log.LogDir + Path.DirectorySeparatorChar);
         }
 
 
@@ -459,6 +460,8 @@ namespace ZenvaRel {
         /// </summary>
         private void SettingFile_delete_Click(object sender, EventArgs e) {
             iniParser.Reset();
+            iniParser.Save();
+            DoSaveIni = false; //終了時に書き戻さない
         }
 
         /// <summary>
