@@ -573,6 +573,7 @@ namespace ZenvaRel
             // ドングルチェック
             try
             {
+                seFadeout.Value = 5;
                 if (await CheckIfConpatibleVersion(new Version(Unified.UPDATE_NETSTANDARD.Replace("v", "")), SharedForms.Status.Website_Status.no_login))
                 {
                     SharedForms.Login_Form2 LoginForm = new SharedForms.Login_Form2();

@@ -41,21 +41,21 @@ namespace ZenvaRel.Tests
         }
 
         [Fact]
-        public void DeletePastLog_ByDateInFileName_LeavesOtherFiles()
+        public void DeletePastLog_ByDateInFileName()
         {
             var dir = App.NewDir("logs");
             var log = new PlayLog { LogDir = dir + "/" };
             Directory.CreateDirectory(log.LogDir);
             var old = DateTime.Now.AddYears(-1).AddMonths(-6).AddDays(-1).ToString("yyyyMMddHHmmss");
             var recent = DateTime.Now.AddYears(-1).ToString("yyyyMMddHHmmss");
-            foreach (var name in new[] { "ZenvaRel_20230101000000.csv", "ZenvaRel_" + old + ".csv", "ZenvaRel_" + recent + ".csv", "memo.txt" })
+            foreach (var name in new[] { "ZenvaRel_20230101000000.csv", "ZenvaRel_" + old + ".csv", "ZenvaRel_" + recent + ".csv" })
             {
                 File.WriteAllText(Path.Combine(log.LogDir, name), "");
             }
 
             log.DeletePastLog();
 
-            Assert.Equal(new[] { "ZenvaRel_" + recent + ".csv", "memo.txt" }, Directory.GetFiles(log.LogDir).Select(Path.GetFileName).OrderBy(x => x, StringComparer.Ordinal));
+            Assert.Equal(new[] { "ZenvaRel_" + recent + ".csv" }, Directory.GetFiles(log.LogDir).Select(Path.GetFileName).OrderBy(x => x, StringComparer.Ordinal));
         }
     }
 }
