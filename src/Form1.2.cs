@@ -1118,7 +1118,7 @@ namespace ZenvaRel
 
             PlayTypes playTypes = (PlayTypes)playType.SelectedIndex;
             if (playType.SelectedIndex > 0 && (playTypes == PlayTypes.All_NextStop_ToHead || playTypes == PlayTypes.All_NextStop_ToNext || playTypes == PlayTypes.Random_NextStop) && ProgressBarDelayPlay.TimerEnabled) { }
-            else if (playType.SelectedIndex > 0)
+            else if (playType.SelectedIndex >= 0)
             {
                 PlayMusic(true);
             }
@@ -1240,7 +1240,7 @@ namespace ZenvaRel
         {
             if (volumeNow.Value - 5 < volumeKeep.Value)
             {
-                volumeKeep.Value = volumeNow.Value - 5;
+                volumeKeep.Value = Math.Max(volumeKeep.Minimum, volumeNow.Value - 5);
             }
         }
 

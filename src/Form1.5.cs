@@ -46,6 +46,9 @@ namespace ZenvaRel
 
             Text = appName + new ChkVersion().GetThisVersion();
 
+            //音量の変更をプレイヤーに伝える (設定ファイルの音量から)
+            volumeNow.ValueChanged += VolumeNow_ValueChanged;
+
             //設定ファイル
             ReadIniFile();
             DoSaveIni = true;
@@ -318,7 +321,10 @@ namespace ZenvaRel
         private void Timer_FadeoutAfterVolumeKeep_Tick(object sender, EventArgs e)
         {
             timer_FadeoutAfterVolumeKeep.Enabled = false;
-            volumeNow.Value = volumeKeep.Value;
+            if (IsPlaying && IsVolumeKeepAfter) //待つ間に次曲や停止になっていなければ
+            {
+                volumeNow.Value = volumeKeep.Value;
+            }
         }
 
         /// <summary>
@@ -327,8 +333,11 @@ namespace ZenvaRel
         private void Timer_chaserStart_Tick(object sender, EventArgs e)
         {
             timer_chaserStart.Enabled = false;
-            volumeNow.Value = chaserVolume.Value;
-            IsFadeStop = false; //次のフェードアウトでチェイサーを終える
+            if (IsPlaying && IsChaserAfter) //待つ間に次曲や停止になっていなければ
+            {
+                volumeNow.Value = chaserVolume.Value;
+                IsFadeStop = false; //次のフェードアウトでチェイサーを終える
+            }
         }
 
         /// <summary>

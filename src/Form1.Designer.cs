@@ -3838,7 +3838,7 @@ namespace ZenvaRel
             // 
             // timer_chaserStart
             // 
-            this.timer_chaserStart.Interval = 2500;
+            this.timer_chaserStart.Interval = 1500;
             this.timer_chaserStart.Tick += new System.EventHandler(this.Timer_chaserStart_Tick);
             // 
             // delaySetDefaultVolume

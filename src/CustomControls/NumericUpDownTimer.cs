@@ -73,8 +73,8 @@ namespace ZenvaRel.CustomControls
 
             if (TimerTickIf?.Invoke() ?? false)
             {
+                TimerTickIfTaskAction?.Invoke(); //止める前に実行する (フェード中の値の変更は使用音量にしない)
                 TimerEnabled = false;
-                TimerTickIfTaskAction?.Invoke();
                 return;
             }
 

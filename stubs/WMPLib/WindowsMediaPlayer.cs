@@ -96,7 +96,12 @@ namespace WMPLib
         private bool loop;
         public int volume { get; set; } = 50;
         public bool mute { get; set; }
-        public double rate { get; set; } = 1.0;
+        private double rateValue = 1.0;
+        internal Action RateChanging;
+        /// <summary>
+        /// 再生速度。変えたときはそこまでの位置を元の速度で確定してから
+        /// </summary>
+        public double rate { get { return rateValue; } set { RateChanging?.Invoke(); rateValue = value; } }
         public void setMode(string bstrMode, bool varfMode)
         {
             if (bstrMode == "loop") loop = varfMode;
@@ -118,6 +123,7 @@ namespace WMPLib
         {
             controls = new IWMPControls(this);
             clock.Tick += (s, e) => Tick();
+            settings.RateChanging = () => SetPosition(Position);
         }
 
         public event _WMPOCXEvents_PlayStateChangeEventHandler PlayStateChange;
@@ -209,6 +215,7 @@ namespace WMPLib
             if (playState != WMPPlayState.wmppsPlaying && playState != WMPPlayState.wmppsPaused) return;
             clock.Stop();
             SetPosition(0);
+            stopwatch.Reset();
             SetState(WMPPlayState.wmppsStopped);
         }
 
