@@ -109,7 +109,7 @@ namespace ZenvaRel.Tests
         [InlineData(PlayTypes.All_NextStop_ToHead, 0, 0, false)]
         [InlineData(PlayTypes.All_NextStop_ToNext, 1, 0, false)]
         [InlineData(PlayTypes.Random, 0, -1, true)]
-        [InlineData(PlayTypes.Random_NextStop, 0, 2, false)]
+        [InlineData(PlayTypes.Random_NextStop, 0, -1, false)]
         public void LastTrackEnds_ModeSelectsNextAndWaitsOrPlays(PlayTypes mode, int parent, int track, bool playsOn)
         {
             Select(0, 2, mode);
@@ -132,6 +132,7 @@ namespace ZenvaRel.Tests
                 if (track >= 0) Assert.Equal(track, Get<ListBox>("musicList_child").SelectedIndex);
                 if (mode == PlayTypes.Single) Assert.Equal(first, Playing());
                 if (playsOn) Assert.Equal(Get<ListBox>("musicList_child").SelectedItem, Playing());
+                else if (track < 0) Assert.Equal(first, Get<ListBox>("musicList_child").SelectedItem); // ▶でランダムに選ぶまで待つ
             });
         }
 
