@@ -36,8 +36,9 @@ namespace ZenvaRel.Tests
                 {
                     Priv.Get<ListBox>(form, "musicList_parent").SelectedIndex = 0;
                     Priv.Get<Button>(form, "playBtn").PerformClick();
-                    heard(40);
                 });
+                UiThread.WaitUntil(playing, 3000, "play");
+                UiThread.Run(() => heard(40));
                 // 音量キープ: フェードはキープ音量で止まり、そのまま小さく流れ続ける (次曲は選ぶが待つ)
                 skip();
                 UiThread.WaitUntil(() => Priv.Get<bool>(form, "IsVolumeKeepAfter"), 5000, "keep");
