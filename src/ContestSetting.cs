@@ -507,7 +507,7 @@ namespace ZenvaRel
             return new ContestTimetableFloorInfo()
             {
                 Round = round,
-                FinalCoupleCnt = (round == 6) ? coupleCnt : -1,
+                FinalCoupleCnt = (round == 7) ? coupleCnt : -1,
                 //4 呼出し者の人数
                 PickupCnt = Convert.ToInt32(Math.Ceiling(coupleCnt * 0.7)),
                 AverageCoupleCnt = Convert.ToInt32(Math.Ceiling((double)coupleCnt / heatCnt)),
