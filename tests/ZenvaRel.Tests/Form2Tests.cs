@@ -13,7 +13,7 @@ namespace ZenvaRel.Tests
             // 001 Ａ級 1次予選(予定1ヒート, 実際2ヒート: W T), 002 Ｂ級 決勝(S P)
             var dir = ContestSettingTests.MakeContest("001,1,1,1,8,0\r\n002,2,7,1,6,0\r\n",
                 "H_01_1.Dat=   1   2   3   4|   5   6   7   8;H_02_7.Dat=   1   2   3   4   5   6");
-            var form = App.Start("[Load]\nmode=1\n");
+            var form = App.Start("[Directory]\nmusic=" + App.NewDir("music") + "/\n[Load]\nmode=1\n");
             Form2 f2 = null;
             Func<string, bool> main = name => (Priv.Get<Control>(form, name) as RadioButton)?.Checked ?? Priv.Get<CheckBox>(form, name).Checked;
             try
