@@ -3318,6 +3318,7 @@ namespace ZenvaRel
             0,
             0,
             0});
+            this.volumeNow.ValueChanged += new System.EventHandler(this.VolumeNow_ValueChanged);
             // 
             // isVolumeKeep
             // 

@@ -59,11 +59,11 @@ namespace ZenvaRel.Tests
         }
 
         /// <summary>
-        /// 閉じる (終了処理: ログと設定の保存)
+        /// 閉じる (終了処理: ログと設定の保存)。本体はここで終わるが UI スレッドは続くので、閉じたフォームのタイマーも止める
         /// </summary>
         public static void Close(Form1 form)
         {
-            UiThread.Run(() => { if (!form.IsDisposed) form.Close(); });
+            UiThread.Run(() => { if (!form.IsDisposed) form.Close(); Priv.Get<System.ComponentModel.IContainer>(form, "components")?.Dispose(); });
         }
 
         /// <summary>

@@ -99,7 +99,7 @@ namespace ZenvaRel.Tests
                     Messages.Add(text);
                     var result = Answer(text);
                     var buttons = form.Controls.OfType<Button>().ToList();
-                    var button = buttons.FirstOrDefault(b => b.DialogResult == result) ?? buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK) ?? buttons.FirstOrDefault();
+                    var button = buttons.FirstOrDefault(b => b.DialogResult == result || b.Text == result.ToString()) ?? buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK) ?? buttons.FirstOrDefault();
                     if (button != null) button.PerformClick(); else form.Close();
                 }
                 else if (form is SharedForms.Login_Form2)
