@@ -46,9 +46,6 @@ namespace ZenvaRel
 
             Text = appName + new ChkVersion().GetThisVersion();
 
-            //音量の変更をプレイヤーに伝える (設定ファイルの音量から)
-            volumeNow.ValueChanged += VolumeNow_ValueChanged;
-
             //設定ファイル
             ReadIniFile();
             DoSaveIni = true;
