@@ -189,7 +189,7 @@ namespace ZenvaRel.Tests
             UiThread.Run(() =>
             {
                 Key(keyData);
-                Assert.Equal(se != null, Priv.Get<bool>(form, "IsPlaying"));
+                Assert.Equal(se != null, Player.playState == WMPLib.WMPPlayState.wmppsPlaying);
                 if (se != null) Assert.Equal(se == "1" ? fx.Se1 : fx.Se2, Player.URL);
             });
         }
