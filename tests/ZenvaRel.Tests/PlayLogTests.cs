@@ -15,7 +15,6 @@ namespace ZenvaRel.Tests
             var music = App.NewDir("music");
             foreach (var name in new[] { "1 A", "2 B", "3 C" }) App.Wav(Path.Combine(music, "Waltz", name + ".wav"), 1);
             var form = App.Start("[Directory]\nmusic=" + music + "/\n[Load]\nmode=1\n");
-            var before = Directory.GetFiles(App.LogDir).ToList();
             try
             {
                 UiThread.Run(() => Priv.Get<ListBox>(form, "musicList_parent").SelectedIndex = 0);
@@ -34,8 +33,8 @@ namespace ZenvaRel.Tests
                 App.Close(form);
             }
 
-            var log = Directory.GetFiles(App.LogDir).Except(before).Single();
-            var rows = File.ReadAllLines(log, new UTF8Encoding(true)).Skip(1).Select(r => r.Split(',')).ToList();
+            // ログのファイル名は起動時刻(秒)なので、このテストの曲の行だけを読む
+            var rows = Directory.GetFiles(App.LogDir, "*.csv").SelectMany(f => File.ReadAllLines(f, new UTF8Encoding(true))).Where(l => l.Contains(music)).Select(r => r.Split(',')).ToList();
             Assert.Equal(new[] { "\"1 A.wav\"", "\"2 B.wav\"", "\"3 C.wav\"" }, rows.Select(r => r[3]));
             Assert.All(rows, r => Assert.Equal("\"1\"", r[5])); // 終了時刻 (最後の曲は閉じるときに補う)
         }
