@@ -38,12 +38,10 @@ namespace WMPLib
     {
         internal IWMPMedia(string url)
         {
-            sourceURL = url;
             name = Path.GetFileNameWithoutExtension(url);
             duration = ReadDuration(url);
         }
 
-        public string sourceURL { get; }
         public string name { get; }
         public double duration { get; }
         public string durationString { get { return WindowsMediaPlayer.ToTimeString(duration); } }
