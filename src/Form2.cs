@@ -41,11 +41,6 @@ namespace ZenvaRel
         /// </summary>
         private int ControlNo { get; set; }
 
-        /// <summary>
-        /// 一覧の作り直し中 (ヒートを選び直しても音楽プレイヤーは制御しない)
-        /// </summary>
-        private bool IsRefreshing { get; set; }
-
         public Form2()
         {
             InitializeComponent();
@@ -66,19 +61,11 @@ namespace ZenvaRel
             }
         }
 
-        private void ContestReloadBtn_Click(object sender, EventArgs e)
-        {
-            ReadContest();
-        }
-
         /// <summary>
-        /// 競技会データを読み込み、一覧を作り直す (選択中のプログラムとヒートはそのまま)
+        /// 競技会データを読み込み、一覧を作り直す
         /// </summary>
         private void ReadContest()
         {
-            int timetableIdx = timetableList.SelectedIndex;
-            int heatIdx = heatList.SelectedIndex;
-
             try
             {
                 contestSetting.Read(contestDir.Text);
@@ -95,12 +82,8 @@ namespace ZenvaRel
                 MessageBox.Show("競技会データを読み込めません。\r\n" + ex.Message, "競技会システムとリンク", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
-            IsRefreshing = true;
             timetableList.Items.Clear();
             contestSetting.Timetables.ForEach(x => timetableList.Items.Add(x.ProcessNo.Replace("\r\n", "/") + "  " + x.ProcessName.Replace("\r\n", " / ")));
-            timetableList.SelectedIndex = Math.Min(timetableIdx, timetableList.Items.Count - 1);
-            heatList.SelectedIndex = Math.Min(heatIdx, heatList.Items.Count - 1);
-            IsRefreshing = false;
         }
 
         private void TimetableList_SelectedIndexChanged(object sender, EventArgs e)
@@ -111,7 +94,7 @@ namespace ZenvaRel
 
         private void HeatList_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!IsRefreshing && heatList.SelectedIndex >= 0)
+            if (heatList.SelectedIndex >= 0)
             {
                 ControlMusicPlayer();
             }

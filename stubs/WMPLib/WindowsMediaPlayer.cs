@@ -1,6 +1,6 @@
 // 代替部品: Windows Media Player (WMPLib, Windows の COM コンポーネント) の簡易な代わり。
 // 音は出さない。UI スレッドの時計 (WinForms のタイマー) が経過時間 x rate で再生位置を進める。
-// 曲の長さはファイルから読む (WAV/AIFF は NAudio のリーダー)。ZenvaRel が呼ぶメンバーだけを持つ。
+// 曲の長さはファイルから読む (WAV は NAudio のリーダー)。ZenvaRel が呼ぶメンバーだけを持つ。
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -14,18 +14,9 @@ namespace WMPLib
     /// </summary>
     public enum WMPPlayState
     {
-        wmppsUndefined = 0,
         wmppsStopped = 1,
         wmppsPaused = 2,
         wmppsPlaying = 3,
-        wmppsScanForward = 4,
-        wmppsScanReverse = 5,
-        wmppsBuffering = 6,
-        wmppsWaiting = 7,
-        wmppsMediaEnded = 8,
-        wmppsTransitioning = 9,
-        wmppsReady = 10,
-        wmppsReconnecting = 11,
     }
 
     public delegate void _WMPOCXEvents_PlayStateChangeEventHandler(int NewState);
@@ -53,16 +44,7 @@ namespace WMPLib
         {
             try
             {
-                switch (Path.GetExtension(url).ToLower())
-                {
-                    case ".wav":
-                        using (var reader = new WaveFileReader(url)) { return reader.TotalTime.TotalSeconds; }
-                    case ".aif":
-                    case ".aiff":
-                        using (var reader = new AiffFileReader(url)) { return reader.TotalTime.TotalSeconds; }
-                    default:
-                        return 0;
-                }
+                using (var reader = new WaveFileReader(url)) { return reader.TotalTime.TotalSeconds; }
             }
             catch (Exception)
             {
@@ -92,7 +74,7 @@ namespace WMPLib
     /// </summary>
     public class IWMPSettings
     {
-        private bool loop;
+        internal bool loop;
         public int volume { get; set; } = 50;
         public bool mute { get; set; }
         private double rateValue = 1.0;
@@ -105,7 +87,6 @@ namespace WMPLib
         {
             if (bstrMode == "loop") loop = varfMode;
         }
-        public bool getMode(string bstrMode) { return bstrMode == "loop" && loop; }
     }
 
     /// <summary>
@@ -131,7 +112,7 @@ namespace WMPLib
         public IWMPControls controls { get; }
         public IWMPSettings settings { get; } = new IWMPSettings();
         public IWMPMedia currentMedia { get; private set; }
-        public WMPPlayState playState { get; private set; } = WMPPlayState.wmppsUndefined;
+        private WMPPlayState playState;
 
         public string status
         {
@@ -174,7 +155,7 @@ namespace WMPLib
             basePosition = 0;
             url = string.Empty;
             currentMedia = null;
-            playState = WMPPlayState.wmppsUndefined;
+            playState = 0;
         }
 
         internal double Position
@@ -238,14 +219,14 @@ namespace WMPLib
         }
 
         /// <summary>
-        /// 時計: 曲の終わりで MediaEnded → Stopped、ループ指定なら頭から
+        /// 時計: 曲の終わりで Stopped、ループ指定なら頭から
         /// </summary>
         private void Tick()
         {
             if (playState != WMPPlayState.wmppsPlaying || currentMedia == null) return;
             if (Position < currentMedia.duration) return;
 
-            if (settings.getMode("loop") && currentMedia.duration > 0)
+            if (settings.loop && currentMedia.duration > 0)
             {
                 SetPosition(0);
                 return;
@@ -253,7 +234,6 @@ namespace WMPLib
             clock.Stop();
             SetPosition(0);
             stopwatch.Reset();
-            SetState(WMPPlayState.wmppsMediaEnded);
             SetState(WMPPlayState.wmppsStopped);
         }
 

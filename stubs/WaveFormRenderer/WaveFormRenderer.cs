@@ -15,7 +15,6 @@ namespace NAudio.WaveFormRenderer
         public int Width { get; set; } = 800;
         public int Height { get; set; } = 50;
         public Color PeakColor { get; set; } = Color.Black;
-        public Color BackgroundColor { get; set; } = Color.Transparent;
     }
 
     /// <summary>
@@ -38,7 +37,6 @@ namespace NAudio.WaveFormRenderer
             using (var g = Graphics.FromImage(bitmap))
             using (var pen = new Pen(settings.PeakColor))
             {
-                g.Clear(settings.BackgroundColor);
                 float middle = settings.Height / 2f;
                 var buffer = new float[samplesPerPixel];
                 for (int x = 0; x < settings.Width; x++)

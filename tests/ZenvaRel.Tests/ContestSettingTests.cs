@@ -42,7 +42,7 @@ namespace ZenvaRel.Tests
         }
 
         /// <summary>
-        /// 画面の読込ボタンで読む (手入力タイムテーブル "番号|種目|ヒート数|組数" を入れてから)
+        /// 画面で読む: 参照のダイアログの後と同じ (手入力タイムテーブル "番号|種目|ヒート数|組数" を入れてから)
         /// </summary>
         private static ContestSetting ReadByForm2(string dir, string special = null)
         {
@@ -56,7 +56,7 @@ namespace ZenvaRel.Tests
                         Priv.Get<DataGridView>(f2, "SpecialTimetableEdit").Rows.Add(new object[] { s[0] }.Concat("WTVFQSCRPJ".Select(c => (object)s[1].Contains(c))).Concat(new object[] { s[2], s[3] }).ToArray());
                     }
                     Priv.Get<TextBox>(f2, "contestDir").Text = dir;
-                    Priv.Call(f2, "ContestReloadBtn_Click", null, EventArgs.Empty);
+                    Priv.Call(f2, "ReadContest");
                     return Priv.Get<ContestSetting>(f2, "contestSetting");
                 }
             });

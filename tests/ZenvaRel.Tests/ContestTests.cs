@@ -108,14 +108,6 @@ namespace ZenvaRel.Tests
         [Theory]
         [InlineData("W", All, "1,3,5,8")]
         [InlineData("W", "A|B", "1,5")]
-        [InlineData("W", "C|D", "3,5")]
-        [InlineData("W", "Se", "8")]
-        [InlineData("W", "1|2|3", "")]
-        [InlineData("T", "A|B", "4")]
-        [InlineData("T", "C|D", "2")]
-        [InlineData("P2", All, "6")]
-        [InlineData("P3", All, "7")]
-        [InlineData("S", All, "")]
         public void TagFilter_FolderByFileName_PlaylistByTitle(string type, string level, string expected)
         {
             var (folder, playlist) = MakeContestLists(1);

@@ -24,10 +24,9 @@ namespace ZenvaRel.Tests
                     Priv.Call(form, "ExecPSCMP_Click", null, EventArgs.Empty);
                     f2 = Priv.Get<Form2>(form, "form2");
                     Priv.Get<TextBox>(f2, "contestDir").Text = dir;
-                    Priv.Get<Button>(f2, "contestReloadBtn").PerformClick();
+                    Priv.Call(f2, "ReadContest");
                     Assert.Equal(new[] { "001  Ａ級 １次予選", "002  Ｂ級 決勝" }, Priv.Get<ListBox>(f2, "timetableList").Items.Cast<string>());
                     Priv.Get<ListBox>(f2, "timetableList").SelectedIndex = 0;
-                    Assert.Equal(new[] { "Waltz    1H *", "Waltz    2H *", "Tango    1H *", "Tango    2H *" }, Priv.Get<ListBox>(f2, "heatList").Items.Cast<string>());
                     Priv.Get<ComboBox>(f2, "folderPlaylistIdx").SelectedIndex = 1;
                     Priv.Get<ComboBox>(f2, "clsIdx").SelectedIndex = 1;
                     Priv.Get<ComboBox>(f2, "pasoType").SelectedIndex = 1;

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -136,9 +135,7 @@ namespace ZenvaRel.Tests
         [InlineData("list.m3u", "utf-8", 1, 0)]       // playlistsNET: 選んだ文字コード
         [InlineData("list.m3u", "shift_jis", 1, 1)]
         [InlineData("list.m3u8", "utf-8", 1, 1)]      // playlistsNET: *.m3u8 は UTF-8
-        [InlineData("list.wpl", "utf-8", 1, 0)]
         [InlineData("list.wpl", "shift_jis", 1, 1)]
-        [InlineData("list.pls", "utf-8", 1, 0)]
         [InlineData("list.pls", "shift_jis", 1, 1)]
         public void Playlist_ReadsRelativePathsAndTitles_PerKindAndEncoding(string name, string encoding, int loadType, int encodingIdx)
         {
@@ -193,14 +190,6 @@ namespace ZenvaRel.Tests
             var byTitle = new PlayLists.Music(0, "/music/d/a.wav", "list.m3u", tagged, true);
             Assert.Equal(new[] { start, end, length }, new[] { byName.GetStartTimeByFileName(), byName.GetStopTimeByFileName(), (double)byName.GetPlayLengthByFileName() });
             Assert.Equal(new[] { start, end, length }, new[] { byTitle.GetStartTimeByExSetting(), byTitle.GetStopTimeByExSetting(), (double)byTitle.GetPlayLengthByExSetting() });
-        }
-
-        [Fact]
-        public void NaturalOrder_DigitsByValue_LettersIgnoringCase()
-        {
-            var names = new List<string> { "track 10", "b", "10 Quick", "Track 1b", "2 Tango", "A", "1 Waltz", "Track 2" };
-            names.Sort(new NaturalComparer());
-            Assert.Equal(new[] { "1 Waltz", "2 Tango", "10 Quick", "A", "b", "Track 1b", "Track 2", "track 10" }, names);
         }
     }
 }

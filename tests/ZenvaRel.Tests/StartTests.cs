@@ -14,6 +14,7 @@ namespace ZenvaRel.Tests
             Directory.CreateDirectory(Path.Combine(music, "02 Tango"));
             Directory.CreateDirectory(Path.Combine(music, "10 Quick"));
             Directory.CreateDirectory(Path.Combine(music, "1 Waltz"));
+            UiThread.Messages.Clear();
             var form = App.Start("[Directory]\nmusic=" + music + "/\n[Load]\nmode=1\n[Volume]\nvolume=42\n[PlayLength]\nstyle=0\nlength=90\n");
             try
             {

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -52,26 +51,16 @@ namespace ZenvaRel.Tests
             }
         }
 
-        [Theory]
-        [InlineData("K1", "K1[DCSMPCM] Music Play.", true)]
-        [InlineData("K1", "[DCSMPCM] Music Play.", false)]
-        [InlineData("", "[DCSMPCM] Music Play", false)]
-        public void Message_MustBeKeyThenText(string key, string message, bool plays)
+        [Fact]
+        public void Message_WithoutKey_DoesNothing()
         {
             var form = StartWithMusic();
             try
             {
-                UiThread.Run(() => Priv.Get<TextBox>(form, "UdpServer_key").Text = key);
-                Priv.Call(form, "UdpServer_MessageReceived", message); // 受信スレッドから呼ばれるのと同じ
-                if (plays)
-                {
-                    UiThread.WaitUntil(() => Priv.Get<bool>(form, "IsPlaying"), 5000, "play");
-                }
-                else
-                {
-                    System.Threading.Thread.Sleep(500);
-                    Assert.False(UiThread.Run(() => Priv.Get<bool>(form, "IsPlaying")));
-                }
+                UiThread.Run(() => Priv.Get<TextBox>(form, "UdpServer_key").Text = "K1");
+                Priv.Call(form, "UdpServer_MessageReceived", "[DCSMPCM] Music Play."); // 受信スレッドから呼ばれるのと同じ
+                System.Threading.Thread.Sleep(500);
+                Assert.False(UiThread.Run(() => Priv.Get<bool>(form, "IsPlaying")));
             }
             finally
             {

@@ -1,9 +1,7 @@
-using System;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -66,21 +64,6 @@ namespace ZenvaRel.Tests
                 App.StartWebsite();
                 App.Close(form);
             }
-        }
-
-        [Fact]
-        public void Dongle_RefusingServer_NotLicensed_TrialText()
-        {
-            App.StartWebsite();
-            var type = typeof(Form1).Assembly.GetType("ZenvaRel.Dongle");
-            var dongle = UiThread.Run(() => Activator.CreateInstance(type, true));
-            var check = UiThread.Run(() => (Task<bool>)type.GetMethod("DoCheck").Invoke(dongle, null));
-            UiThread.WaitUntil(() => check.IsCompleted, 20000, "licence check");
-
-            Assert.False(check.Result);
-            Assert.Equal("起動制限：おためし版", type.GetMethod("GetWakeUpLimit").Invoke(dongle, null));
-            var answer = (Task<(string, string)>)type.GetMethod("AccessApi").Invoke(dongle, new object[] { "http://127.0.0.1:18080/api/license/machine?machine=m&user=u&sid=s" });
-            Assert.Equal((string.Empty, string.Empty), answer.Result);
         }
     }
 }

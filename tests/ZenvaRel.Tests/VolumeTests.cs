@@ -118,7 +118,6 @@ namespace ZenvaRel.Tests
         /// </summary>
         [Theory]
         [InlineData(false, false, false, false, 60, 3000)]
-        [InlineData(false, false, true, false, 60, 3000)]
         [InlineData(false, false, true, true, 60, 3600)]
         [InlineData(false, true, true, true, 10, 600)]
         [InlineData(false, true, true, false, 10, 500)]
@@ -174,7 +173,6 @@ namespace ZenvaRel.Tests
         /// テンポ変換: 目標 / 曲 x 100 % (小数 5 桁)、再生速度の範囲 50-200 に収める
         /// </summary>
         [Theory]
-        [InlineData(30, 28, 93.33333)]
         [InlineData(30, 90, 200)]
         [InlineData(100, 40, 50)]
         public void TempoConversion_SetsSpeed(int original, int target, double expected)

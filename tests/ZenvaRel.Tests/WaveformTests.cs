@@ -15,10 +15,10 @@ namespace ZenvaRel.Tests
         {
             var music = App.NewDir("wave");
             App.Wav(Path.Combine(music, "d", "1 loud.wav"), 3, true);
-            // 再生はできる (AIFF) が波形は読めないファイル
-            using (var writer = new AiffFileWriter(Path.Combine(music, "d", "2 other.aif"), new WaveFormat(8000, 16, 1)))
+            // 再生はできるが波形は描けないファイル (A-law の WAV)
+            using (var writer = new WaveFileWriter(Path.Combine(music, "d", "2 other.wav"), WaveFormat.CreateALawFormat(8000, 1)))
             {
-                writer.Write(new byte[32000], 0, 32000);
+                writer.Write(new byte[16000], 0, 16000);
             }
             var form = App.Start("[Directory]\nmusic=" + music + "/\n[Load]\nmode=1\n[System]\nWaveRender=True\n");
             try
@@ -69,7 +69,7 @@ namespace ZenvaRel.Tests
                     C<ListBox>(form, "musicList_child").SelectedIndex = 1;
                     C<Button>(form, "playBtn").PerformClick();
                 });
-                UiThread.WaitUntil(() => Priv.Get<bool>(form, "IsPlaying"), 3000, "playing the AIFF");
+                UiThread.WaitUntil(() => Priv.Get<bool>(form, "IsPlaying"), 3000, "playing the A-law WAV");
                 System.Threading.Thread.Sleep(500);
                 UiThread.Run(() =>
                 {
