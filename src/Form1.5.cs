@@ -236,12 +236,11 @@ namespace ZenvaRel
         /// </summary>
         private void FilterLastPlayedMusic_Reset()
         {
-            if (!musicLoadMode_contest.Checked || !FilterLastPlayedMusic.Checked)
+            //コンテストモードでなければ Compe_PlayList_Load が何もしない
+            if (FilterLastPlayedMusic.Checked)
             {
-                return;
+                Compe_PlayList_Load();
             }
-
-            Compe_PlayList_Load();
         }
 
         /// <summary>
