@@ -377,7 +377,7 @@ namespace ZenvaRel
             if (contestTimetableA?.FloorA != null)
             {
                 contestTimetableA.FloorA.HeatNumConfirm = lines.Length;
-                contestTimetableA.FloorA.AverageCoupleCnt = coupleCntByHeat.Average();
+                contestTimetableA.FloorA.AverageCoupleCnt = coupleCntByHeat.DefaultIfEmpty().Average();
                 contestTimetableA.FloorA.AveragePickupCnt = (int)Math.Ceiling((double)contestTimetableA.FloorA.PickupCnt / lines.Length);
                 contestTimetableA.FloorA.FinalCoupleCnt = (round == 7) ? coupleCntByHeat.First() : 0;
 
@@ -390,7 +390,7 @@ namespace ZenvaRel
                 if (contestTimetableB?.FloorB != null)
                 {
                     contestTimetableB.FloorB.HeatNumConfirm = lines.Length;
-                    contestTimetableB.FloorB.AverageCoupleCnt = coupleCntByHeat.Average();
+                    contestTimetableB.FloorB.AverageCoupleCnt = coupleCntByHeat.DefaultIfEmpty().Average();
                     contestTimetableB.FloorB.AveragePickupCnt = (int)Math.Ceiling((double)contestTimetableB.FloorB.PickupCnt / lines.Length);
                     contestTimetableB.FloorB.FinalCoupleCnt = (round == 7) ? coupleCntByHeat.First() : 0;
 
@@ -510,8 +510,8 @@ namespace ZenvaRel
                 FinalCoupleCnt = (round == 7) ? coupleCnt : -1,
                 //4 呼出し者の人数
                 PickupCnt = Convert.ToInt32(Math.Ceiling(coupleCnt * 0.7)),
-                AverageCoupleCnt = Convert.ToInt32(Math.Ceiling((double)coupleCnt / heatCnt)),
-                AveragePickupCnt = Convert.ToInt32(Math.Ceiling(coupleCnt * 0.7 / heatCnt)),
+                AverageCoupleCnt = heatCnt == 0 ? 0 : Convert.ToInt32(Math.Ceiling((double)coupleCnt / heatCnt)),
+                AveragePickupCnt = heatCnt == 0 ? 0 : Convert.ToInt32(Math.Ceiling(coupleCnt * 0.7 / heatCnt)),
                 HeatNumConfirm = heatCnt,
                 HeatNumPlan = heatCnt,
                 NoControlProgress = true,

@@ -47,7 +47,7 @@ namespace ZenvaRel
             // XMLドキュメントを文字列から作成する
             XElement root = XElement.Load(new StringReader(xml));
 
-            root.Elements("");
+            root.Elements();
 
             using (XmlReader reader = new XmlTextReader(new StringReader(xml)))
             {
@@ -58,7 +58,7 @@ namespace ZenvaRel
                     if (reader.Name == name)
                     {
                         // <ReadFlag>の値を取得する
-                        return reader.Value;
+                        return reader.ReadString();
                     }
                 }
 

@@ -419,13 +419,15 @@ namespace ZenvaRel
             }
             else if (IsVolumeKeepAfter)
             {
-                //音量維持BGM終了時のフェードアウト
-                fadeoutTime = (decimal)((Convert.ToInt32(fadeOut_millisecond.Value / (DefaultVolume - (isVolumeKeep.Checked && volumeKeep_BeforFadeoutEnable.Checked ? volumeKeep.Value : 0))) * volumeNow.Value));
+                //音量維持BGM終了時のフェードアウト (下げる幅がなければ設定の時間で)
+                decimal fadeoutVolume = DefaultVolume - (isVolumeKeep.Checked && volumeKeep_BeforFadeoutEnable.Checked ? volumeKeep.Value : 0);
+                fadeoutTime = fadeoutVolume == 0 ? fadeOut_millisecond.Value : (decimal)((Convert.ToInt32(fadeOut_millisecond.Value / fadeoutVolume)) * volumeNow.Value);
             }
             else
             {
-                //通常時のフェードアウト
-                fadeoutTime = (decimal)((Convert.ToInt64(fadeOut_millisecond.Value / (volumeNow.Value - (isVolumeKeep.Checked && volumeKeep_BeforFadeoutEnable.Checked ? volumeKeep.Value : 0))) * volumeNow.Value));
+                //通常時のフェードアウト (音量が 0 やキープ音量と同じなら設定の時間で)
+                decimal fadeoutVolume = volumeNow.Value - (isVolumeKeep.Checked && volumeKeep_BeforFadeoutEnable.Checked ? volumeKeep.Value : 0);
+                fadeoutTime = fadeoutVolume == 0 ? fadeOut_millisecond.Value : (decimal)((Convert.ToInt64(fadeOut_millisecond.Value / fadeoutVolume)) * volumeNow.Value);
             }
             volumeNow.Duration = fadeoutTime;
             volumeNow.TimerEnabled = true;

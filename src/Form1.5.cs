@@ -168,6 +168,8 @@ namespace ZenvaRel
 
                 Invoke((MethodInvoker)(() =>
                 {
+                    play_progressBox_All.BackgroundImage?.Dispose();
+                    play_progressBox_Now.BackgroundImage?.Dispose();
                     play_progressBox_All.BackgroundImage = imageAll;
                     play_progressBox_Now.BackgroundImage = imageNow;
                     if (IsPlaying)

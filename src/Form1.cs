@@ -579,6 +579,7 @@ namespace ZenvaRel
                     SharedForms.Login_Form2 LoginForm = new SharedForms.Login_Form2();
                     LoginForm.SetAccountStatus(SharedForms.Status.Website_Status.no_login);
                     var dialogresult = LoginForm.ShowDialog(this);
+                    LoginForm.Dispose();
                 }
                 await CheckUpdate_Appcustom();
             }

@@ -132,7 +132,7 @@ namespace ZenvaRel
             Regex regex = new Regex(@"^.*?([0-9]{6}[0-9]{8}?)\.csv$");
 
             DirectoryInfo di = new DirectoryInfo(this.LogDir);
-            foreach (FileInfo file in di.GetFiles())
+            foreach (FileInfo file in di.GetFiles().Where(x => regex.IsMatch(x.Name)))
             {
                 decimal FileDate = Convert.ToDecimal(regex.Replace(file.Name, "$1"));
                 if (FileDate < delDate)

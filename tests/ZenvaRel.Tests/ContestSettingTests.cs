@@ -91,6 +91,9 @@ namespace ZenvaRel.Tests
         // 手入力タイムテーブル: もう一方のフロアの種目・ヒート数・決勝組数, 競技会システムにないヒートは進行管理外(~)
         [InlineData("001,1,7,1,6,0", "H_01_7.Dat=   1   2   3   4   5   6", "001|WS|2|8",
             "Waltz 1H [8]|Waltz 2H [8]~|Tango 1H [8]|SlowFox 1H [8]|Samba 1H [8]~|Samba 2H [8]~")]
+        // 手入力タイムテーブルのヒート数が 0: もう一方のフロアのヒートを足さない
+        [InlineData("001,1,7,1,6,0", "H_01_7.Dat=   1   2   3   4   5   6", "001|WS|0|8",
+            "Waltz 1H [8]|Tango 1H [8]|SlowFox 1H [8]")]
         public void HeatFiles_GiveHeats(string seqdat, string heatFiles, string special, string expected)
         {
             var cs = ReadByForm2(MakeContest(seqdat, heatFiles), special);

@@ -114,7 +114,7 @@ namespace ZenvaRel.Tests
         }
 
         /// <summary>
-        /// フェードアウトの長さ (volumeNow.Duration): 通常 / 一度'0'にする / キープ後 / 効果音
+        /// フェードアウトの長さ (volumeNow.Duration): 通常 / 一度'0'にする / キープ後 / 効果音 / 下げる幅がない (音量 0、キープ後の音量 = キープ音量)
         /// </summary>
         [Theory]
         [InlineData(false, false, false, false, 60, 3000)]
@@ -122,7 +122,9 @@ namespace ZenvaRel.Tests
         [InlineData(false, true, true, true, 10, 600)]
         [InlineData(false, true, true, false, 10, 500)]
         [InlineData(true, false, false, false, 40, 1500)]
-        public void StartFadeout_Duration(bool se, bool keepAfter, bool keep, bool keepBeforeFadeout, int volume, int expectedMs)
+        [InlineData(false, false, false, false, 0, 3000)]
+        [InlineData(false, true, true, true, 10, 3000, 10)]
+        public void StartFadeout_Duration(bool se, bool keepAfter, bool keep, bool keepBeforeFadeout, int volume, int expectedMs, int defaultVolume = 60)
         {
             var duration = UiThread.Run(() =>
             {
@@ -136,7 +138,7 @@ namespace ZenvaRel.Tests
                     Priv.Get<CheckBox>(form, "volumeKeep_BeforFadeoutEnable").Checked = keepBeforeFadeout;
                     Priv.Set(form, "IsPlaySE", se);
                     Priv.Set(form, "IsVolumeKeepAfter", keepAfter);
-                    Priv.Set(form, "DefaultVolume", 60m);
+                    Priv.Set(form, "DefaultVolume", (decimal)defaultVolume);
                     var volumeNow = Priv.Get<NumericUpDownTimer>(form, "volumeNow");
                     volumeNow.Value = volume;
                     Priv.Call(form, "StartFadeout");
