@@ -114,7 +114,7 @@ namespace ZenvaRel.Tests
         }
 
         /// <summary>
-        /// フェードアウトの長さ (volumeNow.Duration): 通常 / 一度'0'にする / キープ後 / 効果音 / 下げる幅がない (音量 0、キープ後の音量 = キープ音量)
+        /// フェードアウトの長さ (volumeNow.Duration): 通常 / 一度'0'にする / キープ後 / 効果音 / 下げる幅がない (音量 0、キープ後で元の音量 = キープ音量)
         /// </summary>
         [Theory]
         [InlineData(false, false, false, false, 60, 3000)]
