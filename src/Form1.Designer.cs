@@ -27,12 +27,12 @@ namespace ZenvaRel
             this.playTime_now = new System.Windows.Forms.Label();
             this.playTipe_total = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
+            this.repeatCount = new System.Windows.Forms.NumericUpDown();
             this.forceLoop_volumeKeep = new System.Windows.Forms.CheckBox();
             this.label16 = new System.Windows.Forms.Label();
             this.label33 = new System.Windows.Forms.Label();
             this.label12 = new System.Windows.Forms.Label();
-            this.numericUpDown7 = new System.Windows.Forms.NumericUpDown();
+            this.exclusionCount = new System.Windows.Forms.NumericUpDown();
             this.label7 = new System.Windows.Forms.Label();
             this.nextMusicInterval = new System.Windows.Forms.NumericUpDown();
             this.playType = new System.Windows.Forms.ComboBox();
@@ -239,7 +239,7 @@ namespace ZenvaRel
             this.isVolumeKeep = new System.Windows.Forms.CheckBox();
             this.volumeKeep = new System.Windows.Forms.NumericUpDown();
             this.licenceInfo = new System.Windows.Forms.Label();
-            this.button8 = new System.Windows.Forms.Button();
+            this.helpBtn = new System.Windows.Forms.Button();
             this.groupBox8 = new System.Windows.Forms.GroupBox();
             this.fileNameSettings_PlayLength = new System.Windows.Forms.CheckBox();
             this.fileNameSettings_PositionEnd = new System.Windows.Forms.CheckBox();
@@ -250,8 +250,8 @@ namespace ZenvaRel
             this.showChengeTempo = new System.Windows.Forms.Button();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.groupBox28 = new System.Windows.Forms.GroupBox();
-            this.button2 = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.chaserStartBtn = new System.Windows.Forms.Button();
+            this.chaserFadeoutBtn = new System.Windows.Forms.Button();
             this.autoChaser = new System.Windows.Forms.CheckBox();
             this.chaserBtn = new System.Windows.Forms.Button();
             this.groupBox11 = new System.Windows.Forms.GroupBox();
@@ -283,8 +283,8 @@ namespace ZenvaRel
             this.play_progressBox_Now = new System.Windows.Forms.PictureBox();
             this.ExecPSCMP = new System.Windows.Forms.Button();
             this.groupBox2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repeatCount)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.exclusionCount)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nextMusicInterval)).BeginInit();
             this.groupBox4.SuspendLayout();
             this.groupBox13.SuspendLayout();
@@ -467,7 +467,7 @@ namespace ZenvaRel
             // timer_playerrInfoRefresh
             // 
             this.timer_playerrInfoRefresh.Interval = 25;
-            this.timer_playerrInfoRefresh.Tick += new System.EventHandler(this.Timer2_Tick);
+            this.timer_playerrInfoRefresh.Tick += new System.EventHandler(this.Timer_playerInfoRefresh_Tick);
             // 
             // playBtn
             // 
@@ -530,12 +530,12 @@ namespace ZenvaRel
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.numericUpDown1);
+            this.groupBox2.Controls.Add(this.repeatCount);
             this.groupBox2.Controls.Add(this.forceLoop_volumeKeep);
             this.groupBox2.Controls.Add(this.label16);
             this.groupBox2.Controls.Add(this.label33);
             this.groupBox2.Controls.Add(this.label12);
-            this.groupBox2.Controls.Add(this.numericUpDown7);
+            this.groupBox2.Controls.Add(this.exclusionCount);
             this.groupBox2.Controls.Add(this.label7);
             this.groupBox2.Controls.Add(this.nextMusicInterval);
             this.groupBox2.Controls.Add(this.playType);
@@ -548,25 +548,25 @@ namespace ZenvaRel
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "ループ再生";
             // 
-            // numericUpDown1
+            // repeatCount
             // 
-            this.numericUpDown1.Enabled = false;
-            this.numericUpDown1.Location = new System.Drawing.Point(86, 117);
-            this.numericUpDown1.Maximum = new decimal(new int[] {
+            this.repeatCount.Enabled = false;
+            this.repeatCount.Location = new System.Drawing.Point(86, 117);
+            this.repeatCount.Maximum = new decimal(new int[] {
             10,
             0,
             0,
             0});
-            this.numericUpDown1.Minimum = new decimal(new int[] {
+            this.repeatCount.Minimum = new decimal(new int[] {
             1,
             0,
             0,
             0});
-            this.numericUpDown1.Name = "numericUpDown1";
-            this.numericUpDown1.Size = new System.Drawing.Size(55, 23);
-            this.numericUpDown1.TabIndex = 0;
-            this.numericUpDown1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.numericUpDown1.Value = new decimal(new int[] {
+            this.repeatCount.Name = "repeatCount";
+            this.repeatCount.Size = new System.Drawing.Size(55, 23);
+            this.repeatCount.TabIndex = 0;
+            this.repeatCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.repeatCount.Value = new decimal(new int[] {
             1,
             0,
             0,
@@ -609,26 +609,26 @@ namespace ZenvaRel
             this.label12.TabIndex = 0;
             this.label12.Text = "除外曲数";
             // 
-            // numericUpDown7
+            // exclusionCount
             // 
-            this.numericUpDown7.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.numericUpDown7.Location = new System.Drawing.Point(86, 87);
-            this.numericUpDown7.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.numericUpDown7.Maximum = new decimal(new int[] {
+            this.exclusionCount.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.exclusionCount.Location = new System.Drawing.Point(86, 87);
+            this.exclusionCount.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.exclusionCount.Maximum = new decimal(new int[] {
             50,
             0,
             0,
             0});
-            this.numericUpDown7.Name = "numericUpDown7";
-            this.numericUpDown7.Size = new System.Drawing.Size(55, 23);
-            this.numericUpDown7.TabIndex = 0;
-            this.numericUpDown7.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.numericUpDown7.Value = new decimal(new int[] {
+            this.exclusionCount.Name = "exclusionCount";
+            this.exclusionCount.Size = new System.Drawing.Size(55, 23);
+            this.exclusionCount.TabIndex = 0;
+            this.exclusionCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.exclusionCount.Value = new decimal(new int[] {
             20,
             0,
             0,
             0});
-            this.numericUpDown7.ValueChanged += new System.EventHandler(this.NumericUpDown7_ValueChanged);
+            this.exclusionCount.ValueChanged += new System.EventHandler(this.ExclusionCount_ValueChanged);
             // 
             // label7
             // 
@@ -683,7 +683,7 @@ namespace ZenvaRel
             this.playType.Name = "playType";
             this.playType.Size = new System.Drawing.Size(185, 24);
             this.playType.TabIndex = 0;
-            this.playType.SelectedIndexChanged += new System.EventHandler(this.ComboBox2_SelectedIndexChanged);
+            this.playType.SelectedIndexChanged += new System.EventHandler(this.PlayType_SelectedIndexChanged);
             // 
             // groupBox4
             // 
@@ -836,7 +836,7 @@ namespace ZenvaRel
             this.playLength_custom.TabStop = true;
             this.playLength_custom.Text = "カスタム";
             this.playLength_custom.UseVisualStyleBackColor = true;
-            this.playLength_custom.CheckedChanged += new System.EventHandler(this.RadioButton10_CheckedChanged);
+            this.playLength_custom.CheckedChanged += new System.EventHandler(this.PlayLength_custom_CheckedChanged);
             // 
             // playLength
             // 
@@ -880,7 +880,7 @@ namespace ZenvaRel
             this.playLength_all.TabIndex = 0;
             this.playLength_all.Text = "すべて";
             this.playLength_all.UseVisualStyleBackColor = true;
-            this.playLength_all.CheckedChanged += new System.EventHandler(this.RadioButton7_CheckedChanged);
+            this.playLength_all.CheckedChanged += new System.EventHandler(this.PlayLength_all_CheckedChanged);
             // 
             // groupBox5
             // 
@@ -949,7 +949,7 @@ namespace ZenvaRel
             this.isFadeIn.Size = new System.Drawing.Size(15, 14);
             this.isFadeIn.TabIndex = 0;
             this.isFadeIn.UseVisualStyleBackColor = true;
-            this.isFadeIn.CheckedChanged += new System.EventHandler(this.CheckBox3_CheckedChanged);
+            this.isFadeIn.CheckedChanged += new System.EventHandler(this.IsFade_CheckedChanged);
             // 
             // label17
             // 
@@ -1016,7 +1016,7 @@ namespace ZenvaRel
             this.isFadeOut.Size = new System.Drawing.Size(15, 14);
             this.isFadeOut.TabIndex = 0;
             this.isFadeOut.UseVisualStyleBackColor = true;
-            this.isFadeOut.CheckedChanged += new System.EventHandler(this.CheckBox3_CheckedChanged);
+            this.isFadeOut.CheckedChanged += new System.EventHandler(this.IsFade_CheckedChanged);
             // 
             // label5
             // 
@@ -1284,7 +1284,7 @@ namespace ZenvaRel
             this.Compe_PlayListRdo_3.Tag = "3";
             this.Compe_PlayListRdo_3.Text = "３";
             this.Compe_PlayListRdo_3.UseVisualStyleBackColor = true;
-            this.Compe_PlayListRdo_3.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_PlayListRdo_3.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_PlayListRdo_2
             // 
@@ -1296,7 +1296,7 @@ namespace ZenvaRel
             this.Compe_PlayListRdo_2.Tag = "2";
             this.Compe_PlayListRdo_2.Text = "２";
             this.Compe_PlayListRdo_2.UseVisualStyleBackColor = true;
-            this.Compe_PlayListRdo_2.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_PlayListRdo_2.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_PlayListRdo_1
             // 
@@ -1310,7 +1310,7 @@ namespace ZenvaRel
             this.Compe_PlayListRdo_1.Tag = "1";
             this.Compe_PlayListRdo_1.Text = "１";
             this.Compe_PlayListRdo_1.UseVisualStyleBackColor = true;
-            this.Compe_PlayListRdo_1.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_PlayListRdo_1.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_PlayList_1
             // 
@@ -1366,7 +1366,7 @@ namespace ZenvaRel
             this.Compe_Radio_Type__J.Text = "ジャイブ";
             this.Compe_Radio_Type__J.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Type__J.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Type__J.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Type__J.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Type__Q
             // 
@@ -1379,7 +1379,7 @@ namespace ZenvaRel
             this.Compe_Radio_Type__Q.Text = "クイック";
             this.Compe_Radio_Type__Q.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Type__Q.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Type__Q.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Type__Q.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Type__P
             // 
@@ -1392,7 +1392,7 @@ namespace ZenvaRel
             this.Compe_Radio_Type__P.Text = "パソ";
             this.Compe_Radio_Type__P.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Type__P.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Type__P.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Type__P.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Type__F
             // 
@@ -1405,7 +1405,7 @@ namespace ZenvaRel
             this.Compe_Radio_Type__F.Text = "スロー";
             this.Compe_Radio_Type__F.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Type__F.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Type__F.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Type__F.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Type__R
             // 
@@ -1418,7 +1418,7 @@ namespace ZenvaRel
             this.Compe_Radio_Type__R.Text = "ルンバ";
             this.Compe_Radio_Type__R.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Type__R.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Type__R.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Type__R.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Type__V
             // 
@@ -1431,7 +1431,7 @@ namespace ZenvaRel
             this.Compe_Radio_Type__V.Text = "ヴィニーズ";
             this.Compe_Radio_Type__V.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Type__V.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Type__V.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Type__V.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Type__C
             // 
@@ -1444,7 +1444,7 @@ namespace ZenvaRel
             this.Compe_Radio_Type__C.Text = "チャチャ";
             this.Compe_Radio_Type__C.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Type__C.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Type__C.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Type__C.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Type__T
             // 
@@ -1457,7 +1457,7 @@ namespace ZenvaRel
             this.Compe_Radio_Type__T.Text = "タンゴ";
             this.Compe_Radio_Type__T.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Type__T.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Type__T.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Type__T.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Type__S
             // 
@@ -1472,7 +1472,7 @@ namespace ZenvaRel
             this.Compe_Radio_Type__S.Text = "サンバ";
             this.Compe_Radio_Type__S.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Type__S.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Type__S.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Type__S.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Type__W
             // 
@@ -1485,7 +1485,7 @@ namespace ZenvaRel
             this.Compe_Radio_Type__W.Text = "ワルツ";
             this.Compe_Radio_Type__W.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Type__W.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Type__W.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Type__W.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // groupBox17
             // 
@@ -1509,7 +1509,7 @@ namespace ZenvaRel
             this.Compe_Radio_Type__P3.Tag = "P3";
             this.Compe_Radio_Type__P3.Text = "第３ハイライト";
             this.Compe_Radio_Type__P3.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Type__P3.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Type__P3.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Type__P2
             // 
@@ -1524,7 +1524,7 @@ namespace ZenvaRel
             this.Compe_Radio_Type__P2.Tag = "P2";
             this.Compe_Radio_Type__P2.Text = "第２ハイライト";
             this.Compe_Radio_Type__P2.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Type__P2.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Type__P2.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // groupBox18
             // 
@@ -1554,7 +1554,7 @@ namespace ZenvaRel
             this.Compe_Radio_Level__AD.Text = "A-D";
             this.Compe_Radio_Level__AD.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Level__AD.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Level__AD.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Level__AD.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Level__ALL
             // 
@@ -1569,7 +1569,7 @@ namespace ZenvaRel
             this.Compe_Radio_Level__ALL.Text = "ALL";
             this.Compe_Radio_Level__ALL.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Level__ALL.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Level__ALL.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Level__ALL.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Level__Jr
             // 
@@ -1582,7 +1582,7 @@ namespace ZenvaRel
             this.Compe_Radio_Level__Jr.Text = "ｼﾞｭﾆｱ";
             this.Compe_Radio_Level__Jr.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Level__Jr.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Level__Jr.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Level__Jr.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Level__Si
             // 
@@ -1595,7 +1595,7 @@ namespace ZenvaRel
             this.Compe_Radio_Level__Si.Text = "ｼﾆｱβ";
             this.Compe_Radio_Level__Si.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Level__Si.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Level__Si.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Level__Si.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Level__Se
             // 
@@ -1608,7 +1608,7 @@ namespace ZenvaRel
             this.Compe_Radio_Level__Se.Text = "ｼﾆｱα";
             this.Compe_Radio_Level__Se.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Level__Se.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Level__Se.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Level__Se.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Level__CD
             // 
@@ -1621,7 +1621,7 @@ namespace ZenvaRel
             this.Compe_Radio_Level__CD.Text = "C-D";
             this.Compe_Radio_Level__CD.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Level__CD.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Level__CD.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Level__CD.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Level__13
             // 
@@ -1634,7 +1634,7 @@ namespace ZenvaRel
             this.Compe_Radio_Level__13.Text = "1-3";
             this.Compe_Radio_Level__13.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Level__13.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Level__13.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Level__13.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // Compe_Radio_Level__AB
             // 
@@ -1647,7 +1647,7 @@ namespace ZenvaRel
             this.Compe_Radio_Level__AB.Text = "A-B";
             this.Compe_Radio_Level__AB.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Compe_Radio_Level__AB.UseVisualStyleBackColor = true;
-            this.Compe_Radio_Level__AB.CheckedChanged += new System.EventHandler(this.Compe_Radio_Type_CheckedChanged);
+            this.Compe_Radio_Level__AB.CheckedChanged += new System.EventHandler(this.Compe_Radio_CheckedChanged);
             // 
             // tabPage5
             // 
@@ -3072,7 +3072,7 @@ namespace ZenvaRel
             this.settingFile_save.TabIndex = 0;
             this.settingFile_save.Text = "保存";
             this.settingFile_save.UseVisualStyleBackColor = true;
-            this.settingFile_save.Click += new System.EventHandler(this.Button1_Click_2);
+            this.settingFile_save.Click += new System.EventHandler(this.SettingFile_save_Click);
             // 
             // groupBox14
             // 
@@ -3115,7 +3115,7 @@ namespace ZenvaRel
             this.logFileWriteBtn.TabIndex = 0;
             this.logFileWriteBtn.Text = "出力";
             this.logFileWriteBtn.UseVisualStyleBackColor = true;
-            this.logFileWriteBtn.Click += new System.EventHandler(this.Button10_Click);
+            this.logFileWriteBtn.Click += new System.EventHandler(this.LogFileWriteBtn_Click);
             // 
             // checkUpdate
             // 
@@ -3125,7 +3125,7 @@ namespace ZenvaRel
             this.checkUpdate.TabIndex = 0;
             this.checkUpdate.Text = "アップデート確認";
             this.checkUpdate.UseVisualStyleBackColor = true;
-            this.checkUpdate.Click += new System.EventHandler(this.Button5_Click);
+            this.checkUpdate.Click += new System.EventHandler(this.CheckUpdate_Click);
             // 
             // tabPage7
             // 
@@ -3347,7 +3347,7 @@ namespace ZenvaRel
             0,
             0,
             0});
-            this.volumeKeep.ValueChanged += new System.EventHandler(this.NumericUpDown6_ValueChanged);
+            this.volumeKeep.ValueChanged += new System.EventHandler(this.VolumeKeep_ValueChanged);
             // 
             // licenceInfo
             // 
@@ -3363,18 +3363,18 @@ namespace ZenvaRel
             this.licenceInfo.Text = "ライセンス：****/**/**";
             this.licenceInfo.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // button8
+            // helpBtn
             // 
-            this.button8.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button8.Location = new System.Drawing.Point(1033, 8);
-            this.button8.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.button8.Name = "button8";
-            this.button8.Padding = new System.Windows.Forms.Padding(3, 0, 0, 0);
-            this.button8.Size = new System.Drawing.Size(26, 28);
-            this.button8.TabIndex = 0;
-            this.button8.Text = "?";
-            this.button8.UseVisualStyleBackColor = true;
-            this.button8.Click += new System.EventHandler(this.Button8_Click);
+            this.helpBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.helpBtn.Location = new System.Drawing.Point(1033, 8);
+            this.helpBtn.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.helpBtn.Name = "helpBtn";
+            this.helpBtn.Padding = new System.Windows.Forms.Padding(3, 0, 0, 0);
+            this.helpBtn.Size = new System.Drawing.Size(26, 28);
+            this.helpBtn.TabIndex = 0;
+            this.helpBtn.Text = "?";
+            this.helpBtn.UseVisualStyleBackColor = true;
+            this.helpBtn.Click += new System.EventHandler(this.HelpBtn_Click);
             // 
             // groupBox8
             // 
@@ -3415,7 +3415,7 @@ namespace ZenvaRel
             this.fileNameSettings_PositionEnd.TabIndex = 0;
             this.fileNameSettings_PositionEnd.Text = "終了時間";
             this.fileNameSettings_PositionEnd.UseVisualStyleBackColor = true;
-            this.fileNameSettings_PositionEnd.CheckedChanged += new System.EventHandler(this.CheckBox18_CheckedChanged);
+            this.fileNameSettings_PositionEnd.CheckedChanged += new System.EventHandler(this.FileNameSettings_PositionEnd_CheckedChanged);
             // 
             // fileNameSettings_PositionStart
             // 
@@ -3429,12 +3429,12 @@ namespace ZenvaRel
             this.fileNameSettings_PositionStart.TabIndex = 0;
             this.fileNameSettings_PositionStart.Text = "開始時間";
             this.fileNameSettings_PositionStart.UseVisualStyleBackColor = true;
-            this.fileNameSettings_PositionStart.CheckedChanged += new System.EventHandler(this.CheckBox17_CheckedChanged);
+            this.fileNameSettings_PositionStart.CheckedChanged += new System.EventHandler(this.FileNameSettings_PositionStart_CheckedChanged);
             // 
             // timer_systemTime
             // 
             this.timer_systemTime.Interval = 50;
-            this.timer_systemTime.Tick += new System.EventHandler(this.Timer4_Tick);
+            this.timer_systemTime.Tick += new System.EventHandler(this.Timer_systemTime_Tick);
             // 
             // groupBox10
             // 
@@ -3464,7 +3464,7 @@ namespace ZenvaRel
             this.showChengeTempo.TabIndex = 0;
             this.showChengeTempo.Text = "テンポ変換";
             this.showChengeTempo.UseVisualStyleBackColor = true;
-            this.showChengeTempo.Click += new System.EventHandler(this.Button1_Click_1);
+            this.showChengeTempo.Click += new System.EventHandler(this.ShowChangeTempo_Click);
             // 
             // flowLayoutPanel1
             // 
@@ -3488,8 +3488,8 @@ namespace ZenvaRel
             // 
             // groupBox28
             // 
-            this.groupBox28.Controls.Add(this.button2);
-            this.groupBox28.Controls.Add(this.button1);
+            this.groupBox28.Controls.Add(this.chaserStartBtn);
+            this.groupBox28.Controls.Add(this.chaserFadeoutBtn);
             this.groupBox28.Controls.Add(this.autoChaser);
             this.groupBox28.Controls.Add(this.chaserBtn);
             this.groupBox28.Location = new System.Drawing.Point(243, 226);
@@ -3499,25 +3499,25 @@ namespace ZenvaRel
             this.groupBox28.TabStop = false;
             this.groupBox28.Text = "チェイサー";
             // 
-            // button2
+            // chaserStartBtn
             // 
-            this.button2.Enabled = false;
-            this.button2.Location = new System.Drawing.Point(114, 76);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(86, 51);
-            this.button2.TabIndex = 0;
-            this.button2.Text = "開始";
-            this.button2.UseVisualStyleBackColor = true;
+            this.chaserStartBtn.Enabled = false;
+            this.chaserStartBtn.Location = new System.Drawing.Point(114, 76);
+            this.chaserStartBtn.Name = "chaserStartBtn";
+            this.chaserStartBtn.Size = new System.Drawing.Size(86, 51);
+            this.chaserStartBtn.TabIndex = 0;
+            this.chaserStartBtn.Text = "開始";
+            this.chaserStartBtn.UseVisualStyleBackColor = true;
             // 
-            // button1
+            // chaserFadeoutBtn
             // 
-            this.button1.Enabled = false;
-            this.button1.Location = new System.Drawing.Point(22, 76);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(86, 51);
-            this.button1.TabIndex = 0;
-            this.button1.Text = "フェードアウト";
-            this.button1.UseVisualStyleBackColor = true;
+            this.chaserFadeoutBtn.Enabled = false;
+            this.chaserFadeoutBtn.Location = new System.Drawing.Point(22, 76);
+            this.chaserFadeoutBtn.Name = "chaserFadeoutBtn";
+            this.chaserFadeoutBtn.Size = new System.Drawing.Size(86, 51);
+            this.chaserFadeoutBtn.TabIndex = 0;
+            this.chaserFadeoutBtn.Text = "フェードアウト";
+            this.chaserFadeoutBtn.UseVisualStyleBackColor = true;
             // 
             // autoChaser
             // 
@@ -3573,7 +3573,7 @@ namespace ZenvaRel
             this.speadControl_x1.TabIndex = 0;
             this.speadControl_x1.Text = "100%";
             this.speadControl_x1.UseVisualStyleBackColor = true;
-            this.speadControl_x1.Click += new System.EventHandler(this.Button2_Click_1);
+            this.speadControl_x1.Click += new System.EventHandler(this.SpeedControl_x1_Click);
             // 
             // speedControl
             // 
@@ -3908,7 +3908,7 @@ namespace ZenvaRel
             this.Controls.Add(this.groupBox12);
             this.Controls.Add(this.flowLayoutPanel1);
             this.Controls.Add(this.groupBox10);
-            this.Controls.Add(this.button8);
+            this.Controls.Add(this.helpBtn);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.licenceInfo);
             this.Controls.Add(this.playTipe_total);
@@ -3928,8 +3928,8 @@ namespace ZenvaRel
             this.ResizeEnd += new System.EventHandler(this.Form1_ResizeEnd);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown7)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repeatCount)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.exclusionCount)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nextMusicInterval)).EndInit();
             this.groupBox4.ResumeLayout(false);
             this.groupBox4.PerformLayout();

@@ -658,17 +658,17 @@ namespace ZenvaRel
         /// <summary>
         /// 再生量制限の終了 / メインのトラックバー / StartBtn_Click / PlayMusic
         /// </summary>
-        private void Timer2_Tick(object sender, EventArgs e)
+        private void Timer_playerInfoRefresh_Tick(object sender, EventArgs e)
         {
             if (IsPlaySE)
             {
-                Timer2_Tick__SE();
+                Timer_playerInfoRefresh_Tick__SE();
                 return;
             }
 
-            Timer2_Tick__Default();
+            Timer_playerInfoRefresh_Tick__Default();
         }
-        private void Timer2_Tick__SE()
+        private void Timer_playerInfoRefresh_Tick__SE()
         {
             //プログレスバー反映(現在の再生位置)
             playTime_now.Text = player.controls.currentPositionString;
@@ -678,7 +678,7 @@ namespace ZenvaRel
             SetPlayStatus();
         }
 
-        private void Timer2_Tick__Default()
+        private void Timer_playerInfoRefresh_Tick__Default()
         {
             //プログレスバー＆[再生中は約＊秒での消音用]反映(現在の再生位置)
             playTime_now.Text = player.controls.currentPositionString;
@@ -775,11 +775,11 @@ namespace ZenvaRel
         private int GetNextRandomIdx(int loop = 0)
         {
             //選択曲数が生成インデックス範囲の値より大きければ生成インデックスの上限が子リストのインデックス上限
-            int maxMusicsHitRange = Math.Min(Convert.ToInt32(numericUpDown7.Value), musicList_child.Items.Count - 1);
+            int maxMusicsHitRange = Math.Min(Convert.ToInt32(exclusionCount.Value), musicList_child.Items.Count - 1);
 
             var nextIdx = RandomWrapper.Value.Next(0, musicList_child.Items.Count);
 
-            var maxLoop = Math.Max(50, Convert.ToInt32(numericUpDown7.Value) * 10);
+            var maxLoop = Math.Max(50, Convert.ToInt32(exclusionCount.Value) * 10);
             if (loop >= maxLoop)
             {
                 MessageBox.Show($"選曲リトライ回数が{maxLoop}回を超えました。\r\nこれ以上のリトライを諦めます。", "選曲リトライ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -1094,7 +1094,7 @@ namespace ZenvaRel
         /// <summary>
         /// 再生パターン切り替え
         /// </summary>
-        private void ComboBox2_SelectedIndexChanged(object sender, EventArgs e)
+        private void PlayType_SelectedIndexChanged(object sender, EventArgs e)
         {
             //再生モードによって次曲待機オプションの選択有効無効の状態を確定する
             PlayTypes playTypes = (PlayTypes)playType.SelectedIndex;
@@ -1102,7 +1102,7 @@ namespace ZenvaRel
                                         playTypes == PlayTypes.All_NextStop_ToHead ||
                                         playTypes == PlayTypes.All_NextStop_ToNext ||
                                         playTypes == PlayTypes.Random_NextStop);
-            numericUpDown7.Enabled = playTypes == PlayTypes.Random || playTypes == PlayTypes.Random_NextStop;
+            exclusionCount.Enabled = playTypes == PlayTypes.Random || playTypes == PlayTypes.Random_NextStop;
 
             Visible_Alert_PlayModeNoRandom();
 
@@ -1113,7 +1113,7 @@ namespace ZenvaRel
         /// <summary>
         /// 選曲終了後、次の曲の再生開始確認用
         /// </summary>
-        private void Timer3_Tick(object sender, EventArgs e)
+        private void ProgressBarDelayPlay_CountdownCompleted(object sender, EventArgs e)
         {
             SetNextPlayEnable();
 
@@ -1131,7 +1131,7 @@ namespace ZenvaRel
             }
         }
 
-        private void RadioButton10_CheckedChanged(object sender, EventArgs e)
+        private void PlayLength_custom_CheckedChanged(object sender, EventArgs e)
         {
             playLength.Enabled = playLength_custom.Checked;
 
@@ -1170,7 +1170,7 @@ namespace ZenvaRel
             this.ActiveControl = playBtn; //フォーカスを当てる他の部品にフォーカスを当てる
         }
 
-        private void RadioButton7_CheckedChanged(object sender, EventArgs e)
+        private void PlayLength_all_CheckedChanged(object sender, EventArgs e)
         {
             SetPlayLengthProgressStyle();
             chaserBtn.Enabled = playLength_all.Checked;
@@ -1189,7 +1189,7 @@ namespace ZenvaRel
             playLengthProgressInfo.Style = ProgressBarStyle.Continuous;
         }
 
-        private void CheckBox3_CheckedChanged(object sender, EventArgs e)
+        private void IsFade_CheckedChanged(object sender, EventArgs e)
         {
             fadeOut_millisecond.Enabled = isFadeOut.Checked;
         }
@@ -1237,7 +1237,7 @@ namespace ZenvaRel
         /// <summary>
         /// 音量値を自動で合わせる
         /// </summary>
-        private void NumericUpDown6_ValueChanged(object sender, EventArgs e)
+        private void VolumeKeep_ValueChanged(object sender, EventArgs e)
         {
             ResetUnderVolume();
             this.ActiveControl = playBtn;
@@ -1254,7 +1254,7 @@ namespace ZenvaRel
         /// <summary>
         /// おためし版で使用できない機能の確認
         /// </summary>
-        private void Button8_Click(object sender, EventArgs e)
+        private void HelpBtn_Click(object sender, EventArgs e)
         {
             Form3 form3 = new Form3
             {
@@ -1264,13 +1264,13 @@ namespace ZenvaRel
         }
 
         //フィルタの「」が変更したとき、現在選択してるファイルからフィルタを評価する
-        private void CheckBox17_CheckedChanged(object sender, EventArgs e)
+        private void FileNameSettings_PositionStart_CheckedChanged(object sender, EventArgs e)
         {
             CheckFileInfo_StartTime();
         }
 
         //フィルタの「」が変更したとき、現在選択してるファイルからフィルタを評価する
-        private void CheckBox18_CheckedChanged(object sender, EventArgs e)
+        private void FileNameSettings_PositionEnd_CheckedChanged(object sender, EventArgs e)
         {
             CheckFileInfo_EndTime();
 
@@ -1288,12 +1288,12 @@ namespace ZenvaRel
             playBtn.Focus();
         }
 
-        private void NumericUpDown7_ValueChanged(object sender, EventArgs e)
+        private void ExclusionCount_ValueChanged(object sender, EventArgs e)
         {
             this.ActiveControl = playBtn; //フォーカスを当てる他の部品にフォーカスを当てる
         }
 
-        private void Button10_Click(object sender, EventArgs e)
+        private void LogFileWriteBtn_Click(object sender, EventArgs e)
         {
             LogFileWrite();
         }

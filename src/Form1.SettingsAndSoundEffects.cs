@@ -22,7 +22,7 @@ namespace ZenvaRel {
         /// <summary>
         /// バージョン確認
         /// </summary>
-        private async void Button5_Click(object sender, EventArgs e) {
+        private async void CheckUpdate_Click(object sender, EventArgs e) {
             await new ChkVersion().CheckVersion(true);
         }
 
@@ -30,7 +30,7 @@ namespace ZenvaRel {
         /// <summary>
         /// システム時刻
         /// </summary>
-        private void Timer4_Tick(object sender, EventArgs e) {
+        private void Timer_systemTime_Tick(object sender, EventArgs e) {
             systemTime.Text = DateTime.Now.ToString(@"HH\:mm\:ss\.f");
         }
 
@@ -38,14 +38,14 @@ namespace ZenvaRel {
         /// <summary>
         /// 音楽再生系_[再生速度]ボタン
         /// </summary>
-        private void Button1_Click_1(object sender, EventArgs e) {
+        private void ShowChangeTempo_Click(object sender, EventArgs e) {
             new Form4(speedControl).Show();
         }
 
         /// <summary>
         /// 音楽再生系_[再生速度]ボタン初期化ボタン
         /// </summary>
-        private void Button2_Click_1(object sender, EventArgs e) {
+        private void SpeedControl_x1_Click(object sender, EventArgs e) {
             speedControl.Value = 100;
         }
 
@@ -244,7 +244,7 @@ namespace ZenvaRel {
 
             playType.SelectedIndex = iniParser.ReadInt("Loop", "playType", 4);
             nextMusicInterval.Value = iniParser.Read("Loop", "nextMusicInterval", 20);
-            numericUpDown7.Value = iniParser.Read("Loop", "exclusion", 15);
+            exclusionCount.Value = iniParser.Read("Loop", "exclusion", 15);
             playBtnClickControll_playTime.Value = iniParser.Read("PlayerControll", "playTime", 10);
 
 
@@ -365,7 +365,7 @@ namespace ZenvaRel {
 
             iniParser.Write("Loop", "playType", playType.SelectedIndex);
             iniParser.Write("Loop", "nextMusicInterval", nextMusicInterval.Value);
-            iniParser.Write("Loop", "exclusion", numericUpDown7.Value);
+            iniParser.Write("Loop", "exclusion", exclusionCount.Value);
 
             iniParser.Write("PlayerControll", "playTime", playBtnClickControll_playTime.Value);
 
@@ -442,7 +442,7 @@ namespace ZenvaRel {
         private string GetMusicPath() {
             return Path.GetDirectoryName(Assembly.GetEntryAssembly().Location).TrimEnd('\\') + @"\music\";
         }
-        private void Button1_Click_2(object sender, EventArgs e) {
+        private void SettingFile_save_Click(object sender, EventArgs e) {
             DoSaveIni = true;
             WriteIniFile();
         }
@@ -693,7 +693,7 @@ namespace ZenvaRel {
         }
 
         /// <summary>コンテスト：プログラム選択ラジオボタン共通チェック変更処理</summary>
-        private void Compe_Radio_Type_CheckedChanged(object sender, EventArgs e) {
+        private void Compe_Radio_CheckedChanged(object sender, EventArgs e) {
             if(((RadioButton)sender).Tag.ToString() == "P") {
                 Set_Compe_ControlP();
             }

@@ -64,7 +64,7 @@ namespace ZenvaRel
             volumeNow.CountdownCompleted = VolumeZeroCompleteAction;
             volumeNow.TimerTickIf = isVolumeKeepAction;
             volumeNow.TimerTickIfTaskAction = VolumeTimerIfTaskAction;
-            ProgressBarDelayPlay.CountdownCompleted += Timer3_Tick;
+            ProgressBarDelayPlay.CountdownCompleted += ProgressBarDelayPlay_CountdownCompleted;
             ContestSelBtn_1.PathSelected += ContestSelBtn_PathSelected;
             ContestSelBtn_2.PathSelected += ContestSelBtn_PathSelected;
             ContestSelBtn_3.PathSelected += ContestSelBtn_PathSelected;

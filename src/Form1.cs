@@ -49,12 +49,12 @@ namespace ZenvaRel
         private Label licenceInfo;
         private CheckBox isVolumeKeep;
         private NumericUpDown volumeKeep;
-        private Button button8;
+        private Button helpBtn;
         private GroupBox groupBox8;
         private CheckBox fileNameSettings_PositionEnd;
         private CheckBox fileNameSettings_PositionStart;
         private Label label12;
-        private NumericUpDown numericUpDown7;
+        private NumericUpDown exclusionCount;
         private TabPage tabPage4;
         private TextBox musicBaseDir;
         private Button logFileWriteBtn;
@@ -156,7 +156,7 @@ namespace ZenvaRel
         private TextBox Compe_PlayList_2;
         private TextBox Compe_PlayList_1;
         private RadioButton musicLoadMode_contest;
-        private NumericUpDown numericUpDown1;
+        private NumericUpDown repeatCount;
         private Label label33;
         private GroupBox groupBox19;
         private GroupBox groupBox7;
@@ -233,8 +233,8 @@ namespace ZenvaRel
         private System.Windows.Forms.Timer delaySetDefaultVolume;
         private GroupBox groupBox28;
         private CheckBox autoChaser;
-        private Button button1;
-        private Button button2;
+        private Button chaserFadeoutBtn;
+        private Button chaserStartBtn;
         private ToolTip toolTip;
         private PictureBox play_progressBox_All;
         private PictureBox play_progressBox_Now;

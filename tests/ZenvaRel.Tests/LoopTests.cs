@@ -158,7 +158,7 @@ namespace ZenvaRel.Tests
                 }
                 log.Play(list.GetPlayListItem(0).FileDirectory.Replace("3 Random", "2 Tango"), "01 R1.wav", "0", "");
                 log.Stop("1", "1");
-                Get<NumericUpDown>("numericUpDown7").Value = exclusion;
+                Get<NumericUpDown>("exclusionCount").Value = exclusion;
                 return Enumerable.Range(0, 300).Select(_ => (int)Priv.Call(form, "GetNextRandomIdx", 0)).Distinct().OrderBy(x => x);
             });
             Assert.Equal(allowed, string.Join(",", picked));

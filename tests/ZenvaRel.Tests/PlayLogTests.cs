@@ -25,8 +25,8 @@ namespace ZenvaRel.Tests
                     UiThread.WaitUntil(() => Priv.Get<bool>(form, "IsPlaying"), 5000, "play " + i);
                     UiThread.WaitUntil(() => !Priv.Get<bool>(form, "IsPlaying"), 5000, "end " + i);
                 }
-                UiThread.Run(() => Priv.Call(form, "Button10_Click", null, EventArgs.Empty)); // 出力
-                UiThread.Run(() => Priv.Call(form, "Button10_Click", null, EventArgs.Empty));
+                UiThread.Run(() => Priv.Call(form, "LogFileWriteBtn_Click", null, EventArgs.Empty)); // 出力
+                UiThread.Run(() => Priv.Call(form, "LogFileWriteBtn_Click", null, EventArgs.Empty));
             }
             finally
             {
