@@ -690,7 +690,7 @@ namespace ZenvaRel
         /// <summary>
         /// 予約ヒート情報を読み込む
         /// </summary>
-        public void ReadReservHeat(HashSet<string> reloadList)
+        public void ReadReservedHeat(HashSet<string> reloadList)
         {
             Regex regexHeat = new Regex(@"H_[0-9]{2}_[1-7]\.Dat");
 

@@ -20,12 +20,12 @@ namespace ZenvaRel
             this.play_progressBar = new System.Windows.Forms.ProgressBar();
             this.isMute = new System.Windows.Forms.CheckBox();
             this.stopBtn_fade = new System.Windows.Forms.Button();
-            this.timer_playerrInfoRefresh = new System.Windows.Forms.Timer(this.components);
+            this.timer_playerInfoRefresh = new System.Windows.Forms.Timer(this.components);
             this.playBtn = new System.Windows.Forms.Button();
             this.playStatus = new System.Windows.Forms.Label();
             this.musicName = new System.Windows.Forms.Label();
             this.playTime_now = new System.Windows.Forms.Label();
-            this.playTipe_total = new System.Windows.Forms.Label();
+            this.playTime_total = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.repeatCount = new System.Windows.Forms.NumericUpDown();
             this.forceLoop_volumeKeep = new System.Windows.Forms.CheckBox();
@@ -193,7 +193,7 @@ namespace ZenvaRel
             this.playlistEncoding_m3u = new System.Windows.Forms.ComboBox();
             this.groupBox24 = new System.Windows.Forms.GroupBox();
             this.label29 = new System.Windows.Forms.Label();
-            this.playerInfoRefleshInterval = new System.Windows.Forms.NumericUpDown();
+            this.playerInfoRefreshInterval = new System.Windows.Forms.NumericUpDown();
             this.groupBox23 = new System.Windows.Forms.GroupBox();
             this.playLengthIncrement = new System.Windows.Forms.NumericUpDown();
             this.label34 = new System.Windows.Forms.Label();
@@ -201,7 +201,7 @@ namespace ZenvaRel
             this.label30 = new System.Windows.Forms.Label();
             this.groupBox22 = new System.Windows.Forms.GroupBox();
             this.label28 = new System.Windows.Forms.Label();
-            this.playBtnClickControll_playTime = new System.Windows.Forms.NumericUpDown();
+            this.playBtnClickControl_playTime = new System.Windows.Forms.NumericUpDown();
             this.groupBox21 = new System.Windows.Forms.GroupBox();
             this.label27 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
@@ -232,7 +232,7 @@ namespace ZenvaRel
             this.label11 = new System.Windows.Forms.Label();
             this.UdpServerPort = new System.Windows.Forms.TextBox();
             this.UdpServer_check = new System.Windows.Forms.CheckBox();
-            this.volumeKeep_BeforFadeoutEnable = new System.Windows.Forms.CheckBox();
+            this.volumeKeep_BeforeFadeoutEnable = new System.Windows.Forms.CheckBox();
             this.volumeKeep_NextIntervalEnable = new System.Windows.Forms.CheckBox();
             this.groupBox6 = new System.Windows.Forms.GroupBox();
             this.volumeNow = new ZenvaRel.CustomControls.NumericUpDownTimer();
@@ -247,7 +247,7 @@ namespace ZenvaRel
             this.timer_systemTime = new System.Windows.Forms.Timer(this.components);
             this.groupBox10 = new System.Windows.Forms.GroupBox();
             this.systemTime = new System.Windows.Forms.Label();
-            this.showChengeTempo = new System.Windows.Forms.Button();
+            this.showChangeTempo = new System.Windows.Forms.Button();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.groupBox28 = new System.Windows.Forms.GroupBox();
             this.chaserStartBtn = new System.Windows.Forms.Button();
@@ -256,7 +256,7 @@ namespace ZenvaRel
             this.chaserBtn = new System.Windows.Forms.Button();
             this.groupBox11 = new System.Windows.Forms.GroupBox();
             this.EnableSpeedControl = new System.Windows.Forms.CheckBox();
-            this.speadControl_x1 = new System.Windows.Forms.Button();
+            this.speedControl_x1 = new System.Windows.Forms.Button();
             this.speedControl = new System.Windows.Forms.NumericUpDown();
             this.label3 = new System.Windows.Forms.Label();
             this.delayPlayBtn = new System.Windows.Forms.Button();
@@ -333,12 +333,12 @@ namespace ZenvaRel
             this.groupBox26.SuspendLayout();
             this.groupBox25.SuspendLayout();
             this.groupBox24.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.playerInfoRefleshInterval)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.playerInfoRefreshInterval)).BeginInit();
             this.groupBox23.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.playLengthIncrement)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.volumeIncrement)).BeginInit();
             this.groupBox22.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.playBtnClickControll_playTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.playBtnClickControl_playTime)).BeginInit();
             this.groupBox21.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.volumeKeep_FadeoutAfter)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.volumeKeep_NextInterval)).BeginInit();
@@ -464,10 +464,10 @@ namespace ZenvaRel
             this.stopBtn_fade.UseVisualStyleBackColor = true;
             this.stopBtn_fade.Click += new System.EventHandler(this.StopBtn_fade_Click);
             // 
-            // timer_playerrInfoRefresh
+            // timer_playerInfoRefresh
             // 
-            this.timer_playerrInfoRefresh.Interval = 25;
-            this.timer_playerrInfoRefresh.Tick += new System.EventHandler(this.Timer_playerInfoRefresh_Tick);
+            this.timer_playerInfoRefresh.Interval = 25;
+            this.timer_playerInfoRefresh.Tick += new System.EventHandler(this.Timer_playerInfoRefresh_Tick);
             // 
             // playBtn
             // 
@@ -517,15 +517,15 @@ namespace ZenvaRel
             this.playTime_now.Text = "**:**";
 
             // 
-            // playTipe_total
+            // playTime_total
             // 
-            this.playTipe_total.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.playTipe_total.AutoSize = true;
-            this.playTipe_total.Location = new System.Drawing.Point(1014, 557);
-            this.playTipe_total.Name = "playTipe_total";
-            this.playTipe_total.Size = new System.Drawing.Size(47, 16);
-            this.playTipe_total.TabIndex = 0;
-            this.playTipe_total.Text = "**:**";
+            this.playTime_total.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.playTime_total.AutoSize = true;
+            this.playTime_total.Location = new System.Drawing.Point(1014, 557);
+            this.playTime_total.Name = "playTime_total";
+            this.playTime_total.Size = new System.Drawing.Size(47, 16);
+            this.playTime_total.TabIndex = 0;
+            this.playTime_total.Text = "**:**";
 
             // 
             // groupBox2
@@ -2750,7 +2750,7 @@ namespace ZenvaRel
             // groupBox24
             // 
             this.groupBox24.Controls.Add(this.label29);
-            this.groupBox24.Controls.Add(this.playerInfoRefleshInterval);
+            this.groupBox24.Controls.Add(this.playerInfoRefreshInterval);
             this.groupBox24.Location = new System.Drawing.Point(385, 78);
             this.groupBox24.Name = "groupBox24";
             this.groupBox24.Size = new System.Drawing.Size(153, 64);
@@ -2767,34 +2767,34 @@ namespace ZenvaRel
             this.label29.TabIndex = 0;
             this.label29.Text = "ms";
             // 
-            // playerInfoRefleshInterval
+            // playerInfoRefreshInterval
             // 
-            this.playerInfoRefleshInterval.Increment = new decimal(new int[] {
+            this.playerInfoRefreshInterval.Increment = new decimal(new int[] {
             5,
             0,
             0,
             0});
-            this.playerInfoRefleshInterval.Location = new System.Drawing.Point(13, 29);
-            this.playerInfoRefleshInterval.Maximum = new decimal(new int[] {
+            this.playerInfoRefreshInterval.Location = new System.Drawing.Point(13, 29);
+            this.playerInfoRefreshInterval.Maximum = new decimal(new int[] {
             50,
             0,
             0,
             0});
-            this.playerInfoRefleshInterval.Minimum = new decimal(new int[] {
+            this.playerInfoRefreshInterval.Minimum = new decimal(new int[] {
             5,
             0,
             0,
             0});
-            this.playerInfoRefleshInterval.Name = "playerInfoRefleshInterval";
-            this.playerInfoRefleshInterval.Size = new System.Drawing.Size(50, 23);
-            this.playerInfoRefleshInterval.TabIndex = 0;
-            this.playerInfoRefleshInterval.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.playerInfoRefleshInterval.Value = new decimal(new int[] {
+            this.playerInfoRefreshInterval.Name = "playerInfoRefreshInterval";
+            this.playerInfoRefreshInterval.Size = new System.Drawing.Size(50, 23);
+            this.playerInfoRefreshInterval.TabIndex = 0;
+            this.playerInfoRefreshInterval.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.playerInfoRefreshInterval.Value = new decimal(new int[] {
             25,
             0,
             0,
             0});
-            this.playerInfoRefleshInterval.ValueChanged += new System.EventHandler(this.PlayerInfoRefleshInterval_ValueChanged);
+            this.playerInfoRefreshInterval.ValueChanged += new System.EventHandler(this.PlayerInfoRefreshInterval_ValueChanged);
             // 
             // groupBox23
             // 
@@ -2878,7 +2878,7 @@ namespace ZenvaRel
             // groupBox22
             // 
             this.groupBox22.Controls.Add(this.label28);
-            this.groupBox22.Controls.Add(this.playBtnClickControll_playTime);
+            this.groupBox22.Controls.Add(this.playBtnClickControl_playTime);
             this.groupBox22.Location = new System.Drawing.Point(199, 78);
             this.groupBox22.Name = "groupBox22";
             this.groupBox22.Size = new System.Drawing.Size(180, 64);
@@ -2895,25 +2895,25 @@ namespace ZenvaRel
             this.label28.TabIndex = 0;
             this.label28.Text = "秒まで抑止";
             // 
-            // playBtnClickControll_playTime
+            // playBtnClickControl_playTime
             // 
-            this.playBtnClickControll_playTime.DecimalPlaces = 1;
-            this.playBtnClickControll_playTime.Increment = new decimal(new int[] {
+            this.playBtnClickControl_playTime.DecimalPlaces = 1;
+            this.playBtnClickControl_playTime.Increment = new decimal(new int[] {
             5,
             0,
             0,
             65536});
-            this.playBtnClickControll_playTime.Location = new System.Drawing.Point(15, 29);
-            this.playBtnClickControll_playTime.Maximum = new decimal(new int[] {
+            this.playBtnClickControl_playTime.Location = new System.Drawing.Point(15, 29);
+            this.playBtnClickControl_playTime.Maximum = new decimal(new int[] {
             10,
             0,
             0,
             0});
-            this.playBtnClickControll_playTime.Name = "playBtnClickControll_playTime";
-            this.playBtnClickControll_playTime.Size = new System.Drawing.Size(60, 23);
-            this.playBtnClickControll_playTime.TabIndex = 0;
-            this.playBtnClickControll_playTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.playBtnClickControll_playTime.Value = new decimal(new int[] {
+            this.playBtnClickControl_playTime.Name = "playBtnClickControl_playTime";
+            this.playBtnClickControl_playTime.Size = new System.Drawing.Size(60, 23);
+            this.playBtnClickControl_playTime.TabIndex = 0;
+            this.playBtnClickControl_playTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.playBtnClickControl_playTime.Value = new decimal(new int[] {
             10,
             0,
             0,
@@ -3252,16 +3252,16 @@ namespace ZenvaRel
             this.UdpServer_check.UseVisualStyleBackColor = true;
             this.UdpServer_check.CheckedChanged += new System.EventHandler(this.UdpServer_check_CheckedChanged);
             // 
-            // volumeKeep_BeforFadeoutEnable
+            // volumeKeep_BeforeFadeoutEnable
             // 
-            this.volumeKeep_BeforFadeoutEnable.AutoSize = true;
-            this.volumeKeep_BeforFadeoutEnable.Enabled = false;
-            this.volumeKeep_BeforFadeoutEnable.Location = new System.Drawing.Point(25, 85);
-            this.volumeKeep_BeforFadeoutEnable.Name = "volumeKeep_BeforFadeoutEnable";
-            this.volumeKeep_BeforFadeoutEnable.Size = new System.Drawing.Size(146, 20);
-            this.volumeKeep_BeforFadeoutEnable.TabIndex = 0;
-            this.volumeKeep_BeforFadeoutEnable.Text = "一度、\'0\'にする";
-            this.volumeKeep_BeforFadeoutEnable.UseVisualStyleBackColor = true;
+            this.volumeKeep_BeforeFadeoutEnable.AutoSize = true;
+            this.volumeKeep_BeforeFadeoutEnable.Enabled = false;
+            this.volumeKeep_BeforeFadeoutEnable.Location = new System.Drawing.Point(25, 85);
+            this.volumeKeep_BeforeFadeoutEnable.Name = "volumeKeep_BeforeFadeoutEnable";
+            this.volumeKeep_BeforeFadeoutEnable.Size = new System.Drawing.Size(146, 20);
+            this.volumeKeep_BeforeFadeoutEnable.TabIndex = 0;
+            this.volumeKeep_BeforeFadeoutEnable.Text = "一度、\'0\'にする";
+            this.volumeKeep_BeforeFadeoutEnable.UseVisualStyleBackColor = true;
             // 
             // volumeKeep_NextIntervalEnable
             // 
@@ -3278,7 +3278,7 @@ namespace ZenvaRel
             // 
             this.groupBox6.Controls.Add(this.volumeNow);
             this.groupBox6.Controls.Add(this.volumeKeep_NextIntervalEnable);
-            this.groupBox6.Controls.Add(this.volumeKeep_BeforFadeoutEnable);
+            this.groupBox6.Controls.Add(this.volumeKeep_BeforeFadeoutEnable);
             this.groupBox6.Controls.Add(this.isVolumeKeep);
             this.groupBox6.Controls.Add(this.isMute);
             this.groupBox6.Controls.Add(this.volumeKeep);
@@ -3456,15 +3456,15 @@ namespace ZenvaRel
             this.systemTime.TabIndex = 0;
             this.systemTime.Text = "00:00:00.0";
             // 
-            // showChengeTempo
+            // showChangeTempo
             // 
-            this.showChengeTempo.Location = new System.Drawing.Point(23, 55);
-            this.showChengeTempo.Name = "showChengeTempo";
-            this.showChengeTempo.Size = new System.Drawing.Size(122, 23);
-            this.showChengeTempo.TabIndex = 0;
-            this.showChengeTempo.Text = "テンポ変換";
-            this.showChengeTempo.UseVisualStyleBackColor = true;
-            this.showChengeTempo.Click += new System.EventHandler(this.ShowChangeTempo_Click);
+            this.showChangeTempo.Location = new System.Drawing.Point(23, 55);
+            this.showChangeTempo.Name = "showChangeTempo";
+            this.showChangeTempo.Size = new System.Drawing.Size(122, 23);
+            this.showChangeTempo.TabIndex = 0;
+            this.showChangeTempo.Text = "テンポ変換";
+            this.showChangeTempo.UseVisualStyleBackColor = true;
+            this.showChangeTempo.Click += new System.EventHandler(this.ShowChangeTempo_Click);
             // 
             // flowLayoutPanel1
             // 
@@ -3544,9 +3544,9 @@ namespace ZenvaRel
             // groupBox11
             // 
             this.groupBox11.Controls.Add(this.EnableSpeedControl);
-            this.groupBox11.Controls.Add(this.speadControl_x1);
+            this.groupBox11.Controls.Add(this.speedControl_x1);
             this.groupBox11.Controls.Add(this.speedControl);
-            this.groupBox11.Controls.Add(this.showChengeTempo);
+            this.groupBox11.Controls.Add(this.showChangeTempo);
             this.groupBox11.Controls.Add(this.label3);
             this.groupBox11.Location = new System.Drawing.Point(478, 251);
             this.groupBox11.Name = "groupBox11";
@@ -3565,15 +3565,15 @@ namespace ZenvaRel
             this.EnableSpeedControl.Text = "有効";
             this.EnableSpeedControl.UseVisualStyleBackColor = true;
             // 
-            // speadControl_x1
+            // speedControl_x1
             // 
-            this.speadControl_x1.Location = new System.Drawing.Point(171, 57);
-            this.speadControl_x1.Name = "speadControl_x1";
-            this.speadControl_x1.Size = new System.Drawing.Size(52, 23);
-            this.speadControl_x1.TabIndex = 0;
-            this.speadControl_x1.Text = "100%";
-            this.speadControl_x1.UseVisualStyleBackColor = true;
-            this.speadControl_x1.Click += new System.EventHandler(this.SpeedControl_x1_Click);
+            this.speedControl_x1.Location = new System.Drawing.Point(171, 57);
+            this.speedControl_x1.Name = "speedControl_x1";
+            this.speedControl_x1.Size = new System.Drawing.Size(52, 23);
+            this.speedControl_x1.TabIndex = 0;
+            this.speedControl_x1.Text = "100%";
+            this.speedControl_x1.UseVisualStyleBackColor = true;
+            this.speedControl_x1.Click += new System.EventHandler(this.SpeedControl_x1_Click);
             // 
             // speedControl
             // 
@@ -3911,7 +3911,7 @@ namespace ZenvaRel
             this.Controls.Add(this.helpBtn);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.licenceInfo);
-            this.Controls.Add(this.playTipe_total);
+            this.Controls.Add(this.playTime_total);
             this.Controls.Add(this.playTime_now);
             this.Controls.Add(this.playStatus);
             this.Controls.Add(this.playBtn);
@@ -3991,14 +3991,14 @@ namespace ZenvaRel
             this.groupBox25.PerformLayout();
             this.groupBox24.ResumeLayout(false);
             this.groupBox24.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.playerInfoRefleshInterval)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.playerInfoRefreshInterval)).EndInit();
             this.groupBox23.ResumeLayout(false);
             this.groupBox23.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.playLengthIncrement)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.volumeIncrement)).EndInit();
             this.groupBox22.ResumeLayout(false);
             this.groupBox22.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.playBtnClickControll_playTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.playBtnClickControl_playTime)).EndInit();
             this.groupBox21.ResumeLayout(false);
             this.groupBox21.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.volumeKeep_FadeoutAfter)).EndInit();

@@ -94,7 +94,7 @@ namespace ZenvaRel
 
             //ユーザーが手動で止めたとき
             DoNextMusicSelect = false;
-            IsEnyStop = true;
+            IsAnyStop = true;
             MusicStop(false);
         }
 
@@ -262,8 +262,8 @@ namespace ZenvaRel
 
 
             //リストの中央に表示する
-            int harf = maxItemCount / 2;
-            var topSetPoint = listBox.SelectedIndex - harf + 1;
+            int half = maxItemCount / 2;
+            var topSetPoint = listBox.SelectedIndex - half + 1;
             if (topSetPoint < 0)
             {
                 topSetPoint = 0;
@@ -420,13 +420,13 @@ namespace ZenvaRel
             else if (IsVolumeKeepAfter)
             {
                 //音量維持BGM終了時のフェードアウト (下げる幅がなければ設定の時間で)
-                decimal fadeoutVolume = DefaultVolume - (isVolumeKeep.Checked && volumeKeep_BeforFadeoutEnable.Checked ? volumeKeep.Value : 0);
+                decimal fadeoutVolume = DefaultVolume - (isVolumeKeep.Checked && volumeKeep_BeforeFadeoutEnable.Checked ? volumeKeep.Value : 0);
                 fadeoutTime = fadeoutVolume == 0 ? fadeOut_millisecond.Value : (decimal)((Convert.ToInt32(fadeOut_millisecond.Value / fadeoutVolume)) * volumeNow.Value);
             }
             else
             {
                 //通常時のフェードアウト (音量が 0 やキープ音量と同じなら設定の時間で)
-                decimal fadeoutVolume = volumeNow.Value - (isVolumeKeep.Checked && volumeKeep_BeforFadeoutEnable.Checked ? volumeKeep.Value : 0);
+                decimal fadeoutVolume = volumeNow.Value - (isVolumeKeep.Checked && volumeKeep_BeforeFadeoutEnable.Checked ? volumeKeep.Value : 0);
                 fadeoutTime = fadeoutVolume == 0 ? fadeOut_millisecond.Value : (decimal)((Convert.ToInt64(fadeOut_millisecond.Value / fadeoutVolume)) * volumeNow.Value);
             }
             volumeNow.Duration = fadeoutTime;
@@ -466,13 +466,13 @@ namespace ZenvaRel
             {
                 //フェードアウト中のタイマーがtrueのままならそのままだと本来の消音タイミングより早いので停止する
                 volumeNow.TimerEnabled = false;
-                timer_playerrInfoRefresh.Enabled = false;
+                timer_playerInfoRefresh.Enabled = false;
 
                 autoChaser.Checked = false;
                 player.controls.stop();
 
                 //停止が入るとき = 次曲待機状態や再生終了時でないとき
-                if (!IsEnyStop)
+                if (!IsAnyStop)
                 {
                     //自動再生選曲モードなら次曲を再生待機状態にして、ログを更新
                     if (!ProgressBarDelayPlay.TimerEnabled && PlayType__isAutoMode())
@@ -527,7 +527,7 @@ namespace ZenvaRel
             DoNextMusicSelect = doNextMusicSel;
 
             //ユーザーが手動で止めたとき
-            IsEnyStop = true;
+            IsAnyStop = true;
             IsFadeStop = true;
             MusicStop(true);
         }
@@ -570,7 +570,7 @@ namespace ZenvaRel
                 {
                     IsFadeStop = false;
                     volumeNow.TimerEnabled = false; //タイマー2でタイマーをオフにすると同時に呼び出されるので、Falseにする
-                    timer_playerrInfoRefresh.Enabled = false;
+                    timer_playerInfoRefresh.Enabled = false;
                     player.controls.stop();
                 }
             }
@@ -580,12 +580,12 @@ namespace ZenvaRel
                 //効果音終了時
                 IsFadeStop = false;
                 volumeNow.TimerEnabled = false;
-                timer_playerrInfoRefresh.Enabled = false;
+                timer_playerInfoRefresh.Enabled = false;
                 player.controls.stop();
             }
 
             //音量維持再生が有効、音量維持再生前のフェードアウト有効ならフェードアウト再生
-            else if (isVolumeKeep.Checked && volumeKeep_BeforFadeoutEnable.Checked)
+            else if (isVolumeKeep.Checked && volumeKeep_BeforeFadeoutEnable.Checked)
             {
                 //初回
                 if (!timer_FadeoutAfterVolumeKeep.Enabled && !IsVolumeKeepAfter)
@@ -610,7 +610,7 @@ namespace ZenvaRel
                 {
                     IsFadeStop = false;
                     volumeNow.TimerEnabled = false; //タイマー2でタイマーをオフにすると同時に呼び出されるので、Falseにする
-                    timer_playerrInfoRefresh.Enabled = false;
+                    timer_playerInfoRefresh.Enabled = false;
                     player.controls.stop();
                 }
             }
@@ -618,7 +618,7 @@ namespace ZenvaRel
             {
                 IsFadeStop = false;
                 volumeNow.TimerEnabled = false; //タイマー2でタイマーをオフにすると同時に呼び出されるので、Falseにする
-                timer_playerrInfoRefresh.Enabled = false;
+                timer_playerInfoRefresh.Enabled = false;
 
                 if (!IsPlaySE)
                 {
@@ -806,7 +806,7 @@ namespace ZenvaRel
             }
 
             //フェード中や再生直後は受け付けない
-            if (volumeNow.TimerEnabled || (IsPlaying && player.controls.currentPosition <= Convert.ToDouble(playBtnClickControll_playTime.Value)))
+            if (volumeNow.TimerEnabled || (IsPlaying && player.controls.currentPosition <= Convert.ToDouble(playBtnClickControl_playTime.Value)))
             {
                 return;
             }
@@ -889,7 +889,7 @@ namespace ZenvaRel
             //フラグ初期化
             IsCalledFadeStop = false; //操作要因終了時の実行
             IsPlaySE = false; //再生中の音が効果音
-            IsEnyStop = false; //ユーザーが止める処理をしたフラグを折る
+            IsAnyStop = false; //ユーザーが止める処理をしたフラグを折る
             IsFadeStop = false;
             IsChaser = false; //自動チェースのフラグを折る
             IsChaserAfter = false; //チェース再生終了後のフラグを折る
@@ -917,7 +917,7 @@ namespace ZenvaRel
 
 
             //演奏中の再生時分秒などを常時表示する
-            timer_playerrInfoRefresh.Enabled = true;
+            timer_playerInfoRefresh.Enabled = true;
 
             Task.Run(() => {
                 //実際演奏した記録を残す
@@ -1159,7 +1159,7 @@ namespace ZenvaRel
         private void IsVolumeKeep_CheckedChanged(object sender, EventArgs e)
         {
             volumeKeep.Enabled = isVolumeKeep.Checked;
-            volumeKeep_BeforFadeoutEnable.Enabled = isVolumeKeep.Checked;
+            volumeKeep_BeforeFadeoutEnable.Enabled = isVolumeKeep.Checked;
             volumeKeep_NextIntervalEnable.Enabled = isVolumeKeep.Checked;
             playBtn.Focus();
         }

@@ -28,6 +28,6 @@ namespace ZenvaRel
             }
         });
 
-        private bool isVolumeKeepAction() { return (!IsFadeStop && isVolumeKeep.Checked && !volumeKeep_BeforFadeoutEnable.Checked && volumeNow.Value < volumeKeep.Value); }
+        private bool isVolumeKeepAction() { return (!IsFadeStop && isVolumeKeep.Checked && !volumeKeep_BeforeFadeoutEnable.Checked && volumeNow.Value < volumeKeep.Value); }
     }
 }

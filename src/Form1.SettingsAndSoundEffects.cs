@@ -89,7 +89,7 @@ namespace ZenvaRel {
                 return;
             }
             PlayBtn_KeyDown__UpDn(e);
-            PlayBtn_KeyDown__seBtb(e);
+            PlayBtn_KeyDown__seBtn(e);
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace ZenvaRel {
         /// [再生]ボタンのキーダウンSEボタン部分。
         /// [0]～[9]キー
         /// </summary>
-        private void PlayBtn_KeyDown__seBtb(KeyEventArgs e) {
+        private void PlayBtn_KeyDown__seBtn(KeyEventArgs e) {
             Button seBtn = null;
             switch(e.KeyCode) {
                 case Keys.D0:
@@ -202,7 +202,7 @@ namespace ZenvaRel {
         /// </summary>
         private void ReadIniFile() {
             // システム
-            playerInfoRefleshInterval.Value = iniParser.Read("System", "refleshInterval", 25);
+            playerInfoRefreshInterval.Value = iniParser.Read("System", "refleshInterval", 25);
             volumeIncrement.Value = iniParser.Read("System", "volumeIncrement", 5);
             playLengthIncrement.Value = iniParser.Read("System", "playLengthIncrement", 5);
             DoWaveRender = iniParser.Read("System", "WaveRender", false);
@@ -245,12 +245,12 @@ namespace ZenvaRel {
             playType.SelectedIndex = iniParser.ReadInt("Loop", "playType", 4);
             nextMusicInterval.Value = iniParser.Read("Loop", "nextMusicInterval", 20);
             exclusionCount.Value = iniParser.Read("Loop", "exclusion", 15);
-            playBtnClickControll_playTime.Value = iniParser.Read("PlayerControll", "playTime", 10);
+            playBtnClickControl_playTime.Value = iniParser.Read("PlayerControll", "playTime", 10);
 
 
 
             isVolumeKeep.Checked = iniParser.Read("volumeKeep", "enable", false);
-            volumeKeep_BeforFadeoutEnable.Checked = iniParser.Read("volumeKeep", "enableBeforFadeout", false);
+            volumeKeep_BeforeFadeoutEnable.Checked = iniParser.Read("volumeKeep", "enableBeforFadeout", false);
             volumeKeep_FadeoutAfter.Value = iniParser.Read("volumeKeep", "fadeoutAfter", 1.5);
             volumeKeep_NextIntervalEnable.Checked = iniParser.Read("volumeKeep", "enableNextInterval", false);
             volumeKeep_NextInterval.Value = iniParser.Read("volumeKeep", "nextInterval", 1);
@@ -324,7 +324,7 @@ namespace ZenvaRel {
             if(!DoSaveIni) return;
 
             // システム
-            iniParser.Write("System", "refleshInterval", playerInfoRefleshInterval.Value);
+            iniParser.Write("System", "refleshInterval", playerInfoRefreshInterval.Value);
             iniParser.Write("System", "volumeIncrement", volumeIncrement.Value);
             iniParser.Write("System", "playLengthIncrement", playLengthIncrement.Value);
             iniParser.Write("System", "WaveRender", DoWaveRender);
@@ -367,10 +367,10 @@ namespace ZenvaRel {
             iniParser.Write("Loop", "nextMusicInterval", nextMusicInterval.Value);
             iniParser.Write("Loop", "exclusion", exclusionCount.Value);
 
-            iniParser.Write("PlayerControll", "playTime", playBtnClickControll_playTime.Value);
+            iniParser.Write("PlayerControll", "playTime", playBtnClickControl_playTime.Value);
 
             iniParser.Write("volumeKeep", "enable", isVolumeKeep.Checked);
-            iniParser.Write("volumeKeep", "enableBeforFadeout", volumeKeep_BeforFadeoutEnable.Checked);
+            iniParser.Write("volumeKeep", "enableBeforFadeout", volumeKeep_BeforeFadeoutEnable.Checked);
             iniParser.Write("volumeKeep", "fadeoutAfter", volumeKeep_FadeoutAfter.Value);
             iniParser.Write("volumeKeep", "enableNextInterval", volumeKeep_NextIntervalEnable.Checked);
             iniParser.Write("volumeKeep", "nextInterval", volumeKeep_NextInterval.Value);
@@ -486,7 +486,7 @@ namespace ZenvaRel {
 
         private void SE_Play(string btnNo, string seFilePath, decimal volume, bool loop) {
             DoNextMusicSelect = false;
-            IsEnyStop = true;
+            IsAnyStop = true;
             MusicStop(false);
             playBtn.Focus();
 
@@ -498,7 +498,7 @@ namespace ZenvaRel {
             player.controls.play();
             player.settings.setMode("loop", loop);
             musicName.Text = "SE[" + btnNo + "] >> " + player.currentMedia.name;
-            timer_playerrInfoRefresh.Enabled = true;
+            timer_playerInfoRefresh.Enabled = true;
             play_progressBar.Style = ProgressBarStyle.Continuous;
         }
 
@@ -559,7 +559,7 @@ namespace ZenvaRel {
         /// <summary>
         /// 簡易再生系_Group取得
         /// </summary>
-        private (Button numtBtn, TextBox filePathTextBox, NumericUpDown volumeNumBox, CheckBox loopCheckbox) GetSeObject(string num) {
+        private (Button numBtn, TextBox filePathTextBox, NumericUpDown volumeNumBox, CheckBox loopCheckbox) GetSeObject(string num) {
             switch(num) {
                 case "0":
                     return (numBtn_0, numBtnPath_0, numBtnVolume_0, numBtnLoop_0);

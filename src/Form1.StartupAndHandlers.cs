@@ -114,7 +114,7 @@ namespace ZenvaRel
         /// <summary>
         /// サインインを案内するか (共通ライブラリがこのアプリより新しくなく、未サインイン)
         /// </summary>
-        private Task<bool> CheckIfConpatibleVersion(Version version, SharedForms.Status.Website_Status status)
+        private Task<bool> CheckIfCompatibleVersion(Version version, SharedForms.Status.Website_Status status)
         {
             return Task.FromResult(version <= new ChkVersion().GetThisVersion() && status == SharedForms.Status.Website_Status.no_login);
         }
@@ -276,9 +276,9 @@ namespace ZenvaRel
             playLength.Increment = playLengthIncrement.Value;
         }
 
-        private void PlayerInfoRefleshInterval_ValueChanged(object sender, EventArgs e)
+        private void PlayerInfoRefreshInterval_ValueChanged(object sender, EventArgs e)
         {
-            timer_playerrInfoRefresh.Interval = Convert.ToInt32(playerInfoRefleshInterval.Value);
+            timer_playerInfoRefresh.Interval = Convert.ToInt32(playerInfoRefreshInterval.Value);
         }
 
         private void VolumeKeep_FadeoutAfter_ValueChanged(object sender, EventArgs e)

@@ -23,12 +23,12 @@ namespace ZenvaRel
         private ProgressBar play_progressBar;
         private CheckBox isMute;
         private Button stopBtn_fade;
-        private System.Windows.Forms.Timer timer_playerrInfoRefresh;
+        private System.Windows.Forms.Timer timer_playerInfoRefresh;
         private Button playBtn;
         private Label playStatus;
         private Label musicName;
         private Label playTime_now;
-        private Label playTipe_total;
+        private Label playTime_total;
         private GroupBox groupBox2;
         private ComboBox playType;
         private GroupBox groupBox4;
@@ -73,11 +73,11 @@ namespace ZenvaRel
         private GroupBox groupBox10;
         private Label systemTime;
         private CheckBox isAdd_fadeInTime;
-        private Button showChengeTempo;
+        private Button showChangeTempo;
         private FlowLayoutPanel flowLayoutPanel1;
         private GroupBox groupBox11;
         private NumericUpDown speedControl;
-        private Button speadControl_x1;
+        private Button speedControl_x1;
         private Label label3;
         private CheckBox EnableSpeedControl;
         private SplitContainer splitContainer1;
@@ -191,7 +191,7 @@ namespace ZenvaRel
         private TextBox UdpServerMsg__MusicStop;
         private Label label26;
         private TextBox UdpServer_key;
-        private CheckBox volumeKeep_BeforFadeoutEnable;
+        private CheckBox volumeKeep_BeforeFadeoutEnable;
         private CheckBox fileNameSettings_PlayLength;
         private Label label27;
         private Label label18;
@@ -199,11 +199,11 @@ namespace ZenvaRel
         private System.Windows.Forms.Timer timer_FadeoutAfterVolumeKeep;
         private GroupBox groupBox22;
         private Label label28;
-        private NumericUpDown playBtnClickControll_playTime;
+        private NumericUpDown playBtnClickControl_playTime;
         private CustomControls.NumericUpDownTimer volumeNow;
         private ComboBox titleDisplayType;
         private GroupBox groupBox23;
-        private NumericUpDown playerInfoRefleshInterval;
+        private NumericUpDown playerInfoRefreshInterval;
         private GroupBox groupBox24;
         private Label label29;
         private NumericUpDown playLengthIncrement;
@@ -302,7 +302,7 @@ namespace ZenvaRel
         private bool DoExsitForce { get; set; }
         private bool IsPlaySE { get; set; }
         private bool IsCalledFadeStop { get; set; }
-        private bool IsEnyStop { get; set; }
+        private bool IsAnyStop { get; set; }
         private bool IsFadeStop { get; set; }
         private bool IsChaser { get; set; }
         private bool IsChaserAfter { get; set; }
@@ -515,7 +515,7 @@ namespace ZenvaRel
                 }
             }
             // ボリューム固定
-            if (e.ReflectionVolumeKeep)
+            if (e.ReflectVolumeKeep)
             {
                 if (e.DoVolumeKeep)
                 {
@@ -574,7 +574,7 @@ namespace ZenvaRel
             try
             {
                 seFadeout.Value = 5;
-                if (await CheckIfConpatibleVersion(new Version(Unified.UPDATE_NETSTANDARD.Replace("v", "")), SharedForms.Status.Website_Status.no_login))
+                if (await CheckIfCompatibleVersion(new Version(Unified.UPDATE_NETSTANDARD.Replace("v", "")), SharedForms.Status.Website_Status.no_login))
                 {
                     SharedForms.Login_Form2 LoginForm = new SharedForms.Login_Form2();
                     LoginForm.SetAccountStatus(SharedForms.Status.Website_Status.no_login);
@@ -658,9 +658,9 @@ namespace ZenvaRel
                     fileNameSettings_PositionEnd.Enabled = true;
                     musicName.Text = "**********";
                     playTime_now.Text = "**:**";
-                    playTipe_total.Text = "**:**";
+                    playTime_total.Text = "**:**";
                     delaySetDefaultVolume.Enabled = true;
-                    timer_playerrInfoRefresh.Enabled = false;
+                    timer_playerInfoRefresh.Enabled = false;
 
                     PlayTypes _playType = (PlayTypes)playType.SelectedIndex;
 
@@ -685,7 +685,7 @@ namespace ZenvaRel
                     }
                     else
                     {
-                        if (!IsEnyStop && _playType != PlayTypes.NoLoop && _playType != PlayTypes.Random && _playType != PlayTypes.Random_NextStop)
+                        if (!IsAnyStop && _playType != PlayTypes.NoLoop && _playType != PlayTypes.Random && _playType != PlayTypes.Random_NextStop)
                         {
                             if (IsAutoStop_FileEndTime())
                             {
@@ -695,7 +695,7 @@ namespace ZenvaRel
                             }
                         }
 
-                        if (!IsEnyStop)
+                        if (!IsAnyStop)
                         {
                             if (_playType == PlayTypes.All_NextStop_ToHead || _playType == PlayTypes.All_NextStop_ToNext)
                             {
@@ -707,7 +707,7 @@ namespace ZenvaRel
                             }
                         }
 
-                        if (!IsEnyStop && _playType != PlayTypes.NoLoop && _playType != PlayTypes.Random_NextStop)
+                        if (!IsAnyStop && _playType != PlayTypes.NoLoop && _playType != PlayTypes.Random_NextStop)
                         {
                             if (playLength_all.Checked)
                             {
@@ -716,7 +716,7 @@ namespace ZenvaRel
                             SetNextPlayEnable(_playType != PlayTypes.Random_NextStop, nextMusicInterval);
                             log.FileWrite(false);
                         }
-                        if (!IsEnyStop)
+                        if (!IsAnyStop)
                         {
                             if (_playType == PlayTypes.All || _playType == PlayTypes.All_Album)
                             {
@@ -734,7 +734,7 @@ namespace ZenvaRel
         private void Wplayer_MediaChange(object item)
         {
             WMPLib.IWMPMedia mediaInfo = (WMPLib.IWMPMedia)item;
-            playTipe_total.Text = mediaInfo.durationString;
+            playTime_total.Text = mediaInfo.durationString;
             play_progressBar.Maximum = Convert.ToInt32(Math.Round(mediaInfo.duration, 1, MidpointRounding.AwayFromZero) * 10);
         }
     }

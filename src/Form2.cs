@@ -71,7 +71,7 @@ namespace ZenvaRel
                 contestSetting.Read(contestDir.Text);
 
                 var heatFiles = new HashSet<string>();
-                contestSetting.ReadReservHeat(heatFiles);
+                contestSetting.ReadReservedHeat(heatFiles);
                 foreach (var heatFile in heatFiles)
                 {
                     contestSetting.ReadHeatData(heatFile);
@@ -148,7 +148,7 @@ namespace ZenvaRel
                 ClsIdx = clsIdx.SelectedIndex,
                 ReflectPlayLength = reflectPlayLength.Checked,
                 MusicLength = musicLength.Value,
-                ReflectionVolumeKeep = reflectVolumeKeep.Checked,
+                ReflectVolumeKeep = reflectVolumeKeep.Checked,
                 DoVolumeKeep = (nextHeat != null) && (nextHeat.Type == heat.Type),
             });
             SetFocusPlayBtn?.Invoke(this, EventArgs.Empty);

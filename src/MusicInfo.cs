@@ -29,7 +29,7 @@ namespace ZenvaRel
         }
 
         //Tracksから特定のTypeのランダムなTrackを返却する
-        private Track GetRundomTrack(TrackType trackType)
+        private Track GetRandomTrack(TrackType trackType)
         {
             List<Track> typedTracks = GetTracks(trackType);
             int Index = new Random().Next(0, typedTracks.Count);

@@ -75,7 +75,7 @@ namespace ZenvaRel
             return playLists.FirstOrDefault(x => x.FileName == lastMusic.FileName);
         }
 
-        public void FileWrite(bool exceptionHandl = false)
+        public void FileWrite(bool rethrow = false)
         {
             try
             {
@@ -118,17 +118,17 @@ namespace ZenvaRel
             }
             catch (Exception e)
             {
-                if (exceptionHandl)
+                if (rethrow)
                     throw e;
             }
         }
 
         public void DeletePastLog()
         {
-            var month6Ago = DateTime.Now;
-            month6Ago = month6Ago.AddYears(-1);
-            month6Ago = month6Ago.AddMonths(-6);
-            decimal delDate = Convert.ToDecimal(month6Ago.ToString("yyyyMMdd") + "000000");
+            var month18Ago = DateTime.Now;
+            month18Ago = month18Ago.AddYears(-1);
+            month18Ago = month18Ago.AddMonths(-6);
+            decimal delDate = Convert.ToDecimal(month18Ago.ToString("yyyyMMdd") + "000000");
             Regex regex = new Regex(@"^.*?([0-9]{6}[0-9]{8}?)\.csv$");
 
             DirectoryInfo di = new DirectoryInfo(this.LogDir);

@@ -32,7 +32,7 @@ namespace ZenvaRel
         /// <summary>
         /// ラウンド変化時に音量をキープする機能を反映させるか
         /// </summary>
-        public bool ReflectionVolumeKeep { get; set; }
+        public bool ReflectVolumeKeep { get; set; }
 
         /// <summary>
         /// 音量を前回再生時から引き上ければ音量を維持する機能を実行するか

@@ -46,7 +46,7 @@ namespace ZenvaRel.Tests
                 UiThread.Run(() =>
                 {
                     Assert.Equal("2 a [s1]", C<Label>(form, "musicName").Text);
-                    Assert.Equal("00:03", C<Label>(form, "playTipe_total").Text);
+                    Assert.Equal("00:03", C<Label>(form, "playTime_total").Text);
                     Assert.Matches("^00:0[12]$", C<Label>(form, "playTime_now").Text);
                     Assert.Contains(">", C<Label>(form, "playStatus").Text);
                     Click(form, "stopBtn_fade");

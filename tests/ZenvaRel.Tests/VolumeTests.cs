@@ -58,7 +58,7 @@ namespace ZenvaRel.Tests
                 // 一度'0'にする + 音量キープ中でも強制する: 0 まで下げ、0.5 秒後にキープ音量、次曲まで (2 秒) 後に次曲
                 UiThread.Run(() =>
                 {
-                    Priv.Get<CheckBox>(form, "volumeKeep_BeforFadeoutEnable").Checked = true;
+                    Priv.Get<CheckBox>(form, "volumeKeep_BeforeFadeoutEnable").Checked = true;
                     Priv.Get<CheckBox>(form, "forceLoop_volumeKeep").Checked = true;
                 });
                 skip();
@@ -96,14 +96,14 @@ namespace ZenvaRel.Tests
                 UiThread.Run(() =>
                 {
                     Priv.Get<CheckBox>(form, "EnableSpeedControl").Checked = true;
-                    Priv.Get<Button>(form, "showChengeTempo").PerformClick();
+                    Priv.Get<Button>(form, "showChangeTempo").PerformClick();
                     var tempo = Application.OpenForms.OfType<Form4>().Single();
                     Priv.Get<NumericUpDown>(tempo, "originalTempo").Value = 30;
                     Priv.Get<NumericUpDown>(tempo, "targetTempo").Value = 28;
                     Priv.Get<Button>(tempo, "convertBtn").PerformClick();
                     Assert.Equal(93.33333m, Priv.Get<NumericUpDown>(form, "speedControl").Value);
                     Assert.Equal(0.9333333, player.settings.rate, 7);
-                    Priv.Get<Button>(form, "speadControl_x1").PerformClick();
+                    Priv.Get<Button>(form, "speedControl_x1").PerformClick();
                     Assert.Equal(1.0, player.settings.rate);
                 });
             }
@@ -135,7 +135,7 @@ namespace ZenvaRel.Tests
                     Priv.Get<NumericUpDown>(form, "seFadeout").Value = 1.5m;
                     Priv.Get<NumericUpDown>(form, "volumeKeep").Value = 10;
                     Priv.Get<CheckBox>(form, "isVolumeKeep").Checked = keep;
-                    Priv.Get<CheckBox>(form, "volumeKeep_BeforFadeoutEnable").Checked = keepBeforeFadeout;
+                    Priv.Get<CheckBox>(form, "volumeKeep_BeforeFadeoutEnable").Checked = keepBeforeFadeout;
                     Priv.Set(form, "IsPlaySE", se);
                     Priv.Set(form, "IsVolumeKeepAfter", keepAfter);
                     Priv.Set(form, "DefaultVolume", (decimal)defaultVolume);
