@@ -165,20 +165,20 @@ namespace ZenvaRel
         private void ReadContestInfo_Conf()
         {
             // 文字列
-            string str_ = null;
+            string text = null;
 
             // Confファイル読み込み
             using (var fs = new FileStream(ContestPath + @"\Conf.txt", FileMode.Open, FileAccess.Read, FileShare.Read))
             using (var sr = new StreamReader(fs, Encoding.GetEncoding("Shift_JIS")))
             {
-                str_ = sr.ReadToEnd();
+                text = sr.ReadToEnd();
             }
 
             // 行
-            var lines = str_.Split(new string[] { "\r\n", "\n", "\r" }, StringSplitOptions.None);
+            var lines = text.Split(new string[] { "\r\n", "\n", "\r" }, StringSplitOptions.None);
 
             // 競技会情報開始
-            bool binf = false;
+            bool inContestInfo = false;
 
             // カテゴリNO初期化
             int categoryNo = 1;
@@ -192,7 +192,7 @@ namespace ZenvaRel
                 // 競技会情報ヘッダ
                 if (line.StartsWith("!//CN "))
                 {
-                    binf = true;
+                    inContestInfo = true;
                     continue;
                 }
                 else if (line.StartsWith("!//JG"))
@@ -201,7 +201,7 @@ namespace ZenvaRel
                 }
 
                 // 競技会情報ヘッダ後のみ
-                if (binf)
+                if (inContestInfo)
                 {
                     // カテゴリーID
                     string categoryId = SubstringByte(line, 0, 3);
@@ -245,17 +245,17 @@ namespace ZenvaRel
         private void ReadTimetable()
         {
             // 文字列
-            string str_ = null;
+            string text = null;
 
             // タイムテーブル読み込み
             using (var fs = new FileStream(ContestPath + @"\Seqdat.csv", FileMode.Open, FileAccess.Read, FileShare.Read))
             using (var sr = new StreamReader(fs, Encoding.GetEncoding("Shift_JIS")))
             {
-                str_ = sr.ReadToEnd();
+                text = sr.ReadToEnd();
             }
 
             // 行
-            var lines = str_.Split(new string[] { "\r\n", "\n", "\r" }, StringSplitOptions.RemoveEmptyEntries);
+            var lines = text.Split(new string[] { "\r\n", "\n", "\r" }, StringSplitOptions.RemoveEmptyEntries);
 
             foreach (var line in lines)
             {
@@ -308,17 +308,17 @@ namespace ZenvaRel
         private void ReadTimetableProcessTitle()
         {
             // 文字列
-            string str_ = null;
+            string text = null;
 
             // タイムテーブル読み込み
             using (var fs = new FileStream(ContestPath + @"\PGM.txt", FileMode.Open, FileAccess.Read, FileShare.Read))
             using (var sr = new StreamReader(fs, Encoding.GetEncoding("Shift_JIS")))
             {
-                str_ = sr.ReadToEnd();
+                text = sr.ReadToEnd();
             }
 
             // 行
-            var lines = str_.Split(new string[] { "\r\n", "\n", "\r" }, StringSplitOptions.RemoveEmptyEntries);
+            var lines = text.Split(new string[] { "\r\n", "\n", "\r" }, StringSplitOptions.RemoveEmptyEntries);
 
             foreach (var line in lines)
             {
@@ -351,13 +351,13 @@ namespace ZenvaRel
         public void ReadHeatData(string heatFileName)
         {
             // 文字列
-            string str_ = null;
+            string text = null;
 
             // ヘッダを含む
             using (var fs = new FileStream(ContestPath + @"\" + heatFileName, FileMode.Open, FileAccess.Read, FileShare.Read))
             using (var sr = new StreamReader(fs, Encoding.GetEncoding("Shift_JIS")))
             {
-                str_ = sr.ReadToEnd();
+                text = sr.ReadToEnd();
             }
 
             // カテゴリー番号
@@ -366,7 +366,7 @@ namespace ZenvaRel
             int round = Convert.ToInt32(heatFileName.Substring(5, 1));
 
             // 行
-            var lines = str_.Split(new string[] { "\r\n", "\n", "\r" }, StringSplitOptions.RemoveEmptyEntries);
+            var lines = text.Split(new string[] { "\r\n", "\n", "\r" }, StringSplitOptions.RemoveEmptyEntries);
 
             List<int> coupleCntByHeat = new List<int>();
 
@@ -426,56 +426,56 @@ namespace ZenvaRel
             int heatNumConfirmA = infoA?.HeatNumConfirm ?? 0;
             int heatNumConfirmB = infoB?.HeatNumConfirm ?? 0;
 
-            int roundStart_W = infoA?.ContestInfo?.Round_W ?? 9;
-            int roundStart_W_ = infoB?.ContestInfo?.Round_W ?? 9;
+            int roundStartA_W = infoA?.ContestInfo?.Round_W ?? 9;
+            int roundStartB_W = infoB?.ContestInfo?.Round_W ?? 9;
 
-            int roundStart_T = infoA?.ContestInfo?.Round_T ?? 9;
-            int roundStart_T_ = infoB?.ContestInfo?.Round_T ?? 9;
+            int roundStartA_T = infoA?.ContestInfo?.Round_T ?? 9;
+            int roundStartB_T = infoB?.ContestInfo?.Round_T ?? 9;
 
-            int roundStart_V = infoA?.ContestInfo?.Round_V ?? 9;
-            int roundStart_V_ = infoB?.ContestInfo?.Round_V ?? 9;
+            int roundStartA_V = infoA?.ContestInfo?.Round_V ?? 9;
+            int roundStartB_V = infoB?.ContestInfo?.Round_V ?? 9;
 
-            int roundStart_F = infoA?.ContestInfo?.Round_F ?? 9;
-            int roundStart_F_ = infoB?.ContestInfo?.Round_F ?? 9;
+            int roundStartA_F = infoA?.ContestInfo?.Round_F ?? 9;
+            int roundStartB_F = infoB?.ContestInfo?.Round_F ?? 9;
 
-            int roundStart_Q = infoA?.ContestInfo?.Round_Q ?? 9;
-            int roundStart_Q_ = infoB?.ContestInfo?.Round_Q ?? 9;
+            int roundStartA_Q = infoA?.ContestInfo?.Round_Q ?? 9;
+            int roundStartB_Q = infoB?.ContestInfo?.Round_Q ?? 9;
 
-            int roundStart_S = infoA?.ContestInfo?.Round_S ?? 9;
-            int roundStart_S_ = infoB?.ContestInfo?.Round_S ?? 9;
+            int roundStartA_S = infoA?.ContestInfo?.Round_S ?? 9;
+            int roundStartB_S = infoB?.ContestInfo?.Round_S ?? 9;
 
-            int roundStart_C = infoA?.ContestInfo?.Round_C ?? 9;
-            int roundStart_C_ = infoB?.ContestInfo?.Round_C ?? 9;
+            int roundStartA_C = infoA?.ContestInfo?.Round_C ?? 9;
+            int roundStartB_C = infoB?.ContestInfo?.Round_C ?? 9;
 
-            int roundStart_R = infoA?.ContestInfo?.Round_R ?? 9;
-            int roundStart_R_ = infoB?.ContestInfo?.Round_R ?? 9;
+            int roundStartA_R = infoA?.ContestInfo?.Round_R ?? 9;
+            int roundStartB_R = infoB?.ContestInfo?.Round_R ?? 9;
 
-            int roundStart_P = infoA?.ContestInfo?.Round_P ?? 9;
-            int roundStart_P_ = infoB?.ContestInfo?.Round_P ?? 9;
+            int roundStartA_P = infoA?.ContestInfo?.Round_P ?? 9;
+            int roundStartB_P = infoB?.ContestInfo?.Round_P ?? 9;
 
-            int roundStart_J = infoA?.ContestInfo?.Round_J ?? 9;
-            int roundStart_J_ = infoB?.ContestInfo?.Round_J ?? 9;
+            int roundStartA_J = infoA?.ContestInfo?.Round_J ?? 9;
+            int roundStartB_J = infoB?.ContestInfo?.Round_J ?? 9;
 
             // W
-            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 1, GetMaxHeatNum(infoA, infoB, roundStart_W, roundStart_W_, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStart_W, roundStart_W_, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStart_W, roundStart_W_, heatNumConfirmA, heatNumConfirmB));
+            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 1, GetMaxHeatNum(infoA, infoB, roundStartA_W, roundStartB_W, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStartA_W, roundStartB_W, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStartA_W, roundStartB_W, heatNumConfirmA, heatNumConfirmB));
             // T
-            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 2, GetMaxHeatNum(infoA, infoB, roundStart_T, roundStart_T_, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStart_T, roundStart_T_, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStart_T, roundStart_T_, heatNumConfirmA, heatNumConfirmB));
+            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 2, GetMaxHeatNum(infoA, infoB, roundStartA_T, roundStartB_T, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStartA_T, roundStartB_T, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStartA_T, roundStartB_T, heatNumConfirmA, heatNumConfirmB));
             // V
-            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 3, GetMaxHeatNum(infoA, infoB, roundStart_V, roundStart_V_, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStart_V, roundStart_V_, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStart_V, roundStart_V_, heatNumConfirmA, heatNumConfirmB));
+            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 3, GetMaxHeatNum(infoA, infoB, roundStartA_V, roundStartB_V, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStartA_V, roundStartB_V, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStartA_V, roundStartB_V, heatNumConfirmA, heatNumConfirmB));
             // F
-            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 4, GetMaxHeatNum(infoA, infoB, roundStart_F, roundStart_F_, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStart_F, roundStart_F_, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStart_F, roundStart_F_, heatNumConfirmA, heatNumConfirmB));
+            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 4, GetMaxHeatNum(infoA, infoB, roundStartA_F, roundStartB_F, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStartA_F, roundStartB_F, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStartA_F, roundStartB_F, heatNumConfirmA, heatNumConfirmB));
             // Q
-            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 5, GetMaxHeatNum(infoA, infoB, roundStart_Q, roundStart_Q_, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStart_Q, roundStart_Q_, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStart_Q, roundStart_Q_, heatNumConfirmA, heatNumConfirmB));
+            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 5, GetMaxHeatNum(infoA, infoB, roundStartA_Q, roundStartB_Q, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStartA_Q, roundStartB_Q, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStartA_Q, roundStartB_Q, heatNumConfirmA, heatNumConfirmB));
             // S
-            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 6, GetMaxHeatNum(infoA, infoB, roundStart_S, roundStart_S_, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStart_S, roundStart_S_, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStart_S, roundStart_S_, heatNumConfirmA, heatNumConfirmB));
+            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 6, GetMaxHeatNum(infoA, infoB, roundStartA_S, roundStartB_S, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStartA_S, roundStartB_S, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStartA_S, roundStartB_S, heatNumConfirmA, heatNumConfirmB));
             // C
-            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 7, GetMaxHeatNum(infoA, infoB, roundStart_C, roundStart_C_, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStart_C, roundStart_C_, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStart_C, roundStart_C_, heatNumConfirmA, heatNumConfirmB));
+            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 7, GetMaxHeatNum(infoA, infoB, roundStartA_C, roundStartB_C, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStartA_C, roundStartB_C, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStartA_C, roundStartB_C, heatNumConfirmA, heatNumConfirmB));
             // R
-            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 8, GetMaxHeatNum(infoA, infoB, roundStart_R, roundStart_R_, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStart_R, roundStart_R_, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStart_R, roundStart_R_, heatNumConfirmA, heatNumConfirmB));
+            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 8, GetMaxHeatNum(infoA, infoB, roundStartA_R, roundStartB_R, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStartA_R, roundStartB_R, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStartA_R, roundStartB_R, heatNumConfirmA, heatNumConfirmB));
             // P
-            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 9, GetMaxHeatNum(infoA, infoB, roundStart_P, roundStart_P_, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStart_P, roundStart_P_, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStart_P, roundStart_P_, heatNumConfirmA, heatNumConfirmB));
+            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 9, GetMaxHeatNum(infoA, infoB, roundStartA_P, roundStartB_P, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStartA_P, roundStartB_P, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStartA_P, roundStartB_P, heatNumConfirmA, heatNumConfirmB));
             // J
-            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 10, GetMaxHeatNum(infoA, infoB, roundStart_J, roundStart_J_, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStart_J, roundStart_J_, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStart_J, roundStart_J_, heatNumConfirmA, heatNumConfirmB));
+            AddTimetableHeats(contestTimetable.ContestHeats, infoA, infoB, 10, GetMaxHeatNum(infoA, infoB, roundStartA_J, roundStartB_J, heatNumPlanA, heatNumPlanB), GetMaxHeatNum(infoA, infoB, roundStartA_J, roundStartB_J, heatNumConfirmA, heatNumConfirmB), GetMaxHeatNumSpEdit(infoA, infoB, roundStartA_J, roundStartB_J, heatNumConfirmA, heatNumConfirmB));
         }
         #endregion
 
@@ -501,8 +501,8 @@ namespace ZenvaRel
             }
 
             int heatCnt = Convert.ToInt32(specialInfo.Cells["Column22"].Value);
-            var coupleCntObj = specialInfo.Cells["Column23"].Value as string;
-            int coupleCnt = string.IsNullOrEmpty(coupleCntObj) ? -1 : Convert.ToInt32(coupleCntObj);
+            var coupleCntText = specialInfo.Cells["Column23"].Value as string;
+            int coupleCnt = string.IsNullOrEmpty(coupleCntText) ? -1 : Convert.ToInt32(coupleCntText);
 
             return new ContestTimetableFloorInfo()
             {
@@ -694,9 +694,7 @@ namespace ZenvaRel
         {
             Regex regexHeat = new Regex(@"H_[0-9]{2}_[1-7]\.Dat");
 
-            var allFiles = new DirectoryInfo(ContestPath).GetFiles();
-
-            allFiles.Where(x => regexHeat.IsMatch(x.Name)).ToList().ForEach(x => {
+            new DirectoryInfo(ContestPath).GetFiles().Where(x => regexHeat.IsMatch(x.Name)).ToList().ForEach(x => {
                 reloadList.Add(x.Name);
             });
         }

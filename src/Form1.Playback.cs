@@ -128,18 +128,18 @@ namespace ZenvaRel
                 }
                 else if (musicLoadMode_playList.Checked)
                 {
-                    var dirs = dir.GetFiles();
-                    Array.Sort(dirs, (x, y) => NaturalComparer.StrCmpLogicalW(x.Name, y.Name));
-                    foreach (var d in dirs)
+                    var files = dir.GetFiles();
+                    Array.Sort(files, (x, y) => NaturalComparer.StrCmpLogicalW(x.Name, y.Name));
+                    foreach (var file in files)
                     {
                         //プレイリスト以外のファイル拡張子はスルー
-                        var fileExt = d.Extension.ToLower();
+                        var fileExt = file.Extension.ToLower();
                         if (fileExt != ".m3u" && fileExt != ".m3u8" && fileExt != ".wpl" && fileExt != ".pls")
                         {
                             continue;
                         }
 
-                        musicList_parent.Items.Add(d.Name);
+                        musicList_parent.Items.Add(file.Name);
                     }
 
                     //プレイリストがひとつもなかったとき、親リストをファイル参照に切り替えリロードする
@@ -421,13 +421,13 @@ namespace ZenvaRel
             {
                 //音量維持BGM終了時のフェードアウト (下げる幅がなければ設定の時間で)
                 decimal fadeoutVolume = DefaultVolume - (isVolumeKeep.Checked && volumeKeep_BeforeFadeoutEnable.Checked ? volumeKeep.Value : 0);
-                fadeoutTime = fadeoutVolume == 0 ? fadeOut_millisecond.Value : (decimal)((Convert.ToInt32(fadeOut_millisecond.Value / fadeoutVolume)) * volumeNow.Value);
+                fadeoutTime = fadeoutVolume == 0 ? fadeOut_millisecond.Value : Convert.ToInt32(fadeOut_millisecond.Value / fadeoutVolume) * volumeNow.Value;
             }
             else
             {
                 //通常時のフェードアウト (音量が 0 やキープ音量と同じなら設定の時間で)
                 decimal fadeoutVolume = volumeNow.Value - (isVolumeKeep.Checked && volumeKeep_BeforeFadeoutEnable.Checked ? volumeKeep.Value : 0);
-                fadeoutTime = fadeoutVolume == 0 ? fadeOut_millisecond.Value : (decimal)((Convert.ToInt64(fadeOut_millisecond.Value / fadeoutVolume)) * volumeNow.Value);
+                fadeoutTime = fadeoutVolume == 0 ? fadeOut_millisecond.Value : Convert.ToInt64(fadeOut_millisecond.Value / fadeoutVolume) * volumeNow.Value;
             }
             volumeNow.Duration = fadeoutTime;
             volumeNow.TimerEnabled = true;
@@ -684,7 +684,7 @@ namespace ZenvaRel
             playTime_now.Text = player.controls.currentPositionString;
 
             //バーの最大値はminus=0で表示
-            double currentTime = player.controls.currentPosition - (StartTime > Convert.ToDouble("0") ? StartTime : 0);
+            double currentTime = player.controls.currentPosition - (StartTime > 0 ? StartTime : 0);
 
             double playTimeFrom_playLength = Convert.ToDouble(playLength.Value);
 
@@ -715,7 +715,7 @@ namespace ZenvaRel
             //バーに現在の位置を反映
             if (!playLength_all.Checked && !isAutoStop_FileEndTime && currentTime > 0 && currentTime <= playTimeFrom_playLength)
             {
-                playLengthProgressInfo.Value = Convert.ToDecimal(player.controls.currentPosition - (StartTime > Convert.ToDouble("0") ? Convert.ToInt32(StartTime) : 0));
+                playLengthProgressInfo.Value = Convert.ToDecimal(player.controls.currentPosition - (StartTime > 0 ? Convert.ToInt32(StartTime) : 0));
             }
         }
 
@@ -747,7 +747,7 @@ namespace ZenvaRel
         /// <returns></returns>
         private bool IsAutoStop_FileEndTime()
         {
-            return EndTime > Convert.ToDouble("0") && fileNameSettings_PositionEnd.Checked;
+            return EndTime > 0 && fileNameSettings_PositionEnd.Checked;
         }
 
         //音楽の取得
@@ -900,7 +900,7 @@ namespace ZenvaRel
             play_progressBar.Style = ProgressBarStyle.Continuous;//プログレスバー
 
             ////曲開始位置を適用
-            if (StartTime > Convert.ToDouble("0"))
+            if (StartTime > 0)
             {
                 player.controls.pause();
                 player.controls.currentPosition = StartTime;
@@ -978,8 +978,7 @@ namespace ZenvaRel
             try
             {
                 //プレイリストの保存方式
-                RadioButton compe_playList = Get_Compe_PlayListRadio();
-                compe_playLists_path = Get_Compe_PlayListPath(compe_playList.Tag.ToString()).Text;
+                compe_playLists_path = Get_Compe_PlayListPath(Get_Compe_PlayListRadio().Tag.ToString()).Text;
                 isPlayListDir_ContestCompe = !string.IsNullOrWhiteSpace(compe_playLists_path) && File.GetAttributes(compe_playLists_path).HasFlag(FileAttributes.Directory);
             }
             catch
@@ -1256,11 +1255,10 @@ namespace ZenvaRel
         /// </summary>
         private void HelpBtn_Click(object sender, EventArgs e)
         {
-            Form3 form3 = new Form3
+            new Form3
             {
                 StartPosition = FormStartPosition.CenterParent
-            };
-            form3.ShowDialog();
+            }.ShowDialog();
         }
 
         //フィルタの「」が変更したとき、現在選択してるファイルからフィルタを評価する

@@ -23,8 +23,7 @@ namespace ZenvaRel
             using (RNGCryptoServiceProvider rngProvider = new RNGCryptoServiceProvider()) {
                 byte[] randomBytes = new byte[4];
                 rngProvider.GetBytes(randomBytes);
-                int randomInt = BitConverter.ToInt32(randomBytes, 0);
-                return new Random(randomInt);
+                return new Random(BitConverter.ToInt32(randomBytes, 0));
             }
         });
 

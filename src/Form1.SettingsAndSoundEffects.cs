@@ -16,7 +16,7 @@ namespace ZenvaRel {
         /// コンテストモード かつ 「ランダム再生」以外 のとき「ランダムオプションが無効値[ランダム再生]で運用されています。再生モードがランダムではない場合、事故の元となります。」のメッセージを表示する
         /// </summary>
         private void Visible_Alert_PlayModeNoRandom() {
-            Alert_PlayModeNoRandom.Visible = musicLoadMode_contest.Checked && playType.SelectedIndex != 7;
+            Alert_PlayModeNoRandom.Visible = musicLoadMode_contest.Checked && playType.SelectedIndex != (int)PlayTypes.Random_NextStop;
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace ZenvaRel {
             } else {
                 musicLoadMode_playList.Checked = true;
             }
-            titleDisplayType.SelectedIndex = iniParser.ReadInt("Load", "titleDisplayType", 0);
+            titleDisplayType.SelectedIndex = iniParser.ReadInt("Load", "titleDisplayType", (int)TitleDisplayType.Default);
 
 
             // 遅延再生
@@ -242,7 +242,7 @@ namespace ZenvaRel {
             playLength.Value = iniParser.Read("PlayLength", "length", 75);
             playLengthProgressInfo.Maximum = playLength.Value;
 
-            playType.SelectedIndex = iniParser.ReadInt("Loop", "playType", 4);
+            playType.SelectedIndex = iniParser.ReadInt("Loop", "playType", (int)PlayTypes.All_NextStop_ToHead);
             nextMusicInterval.Value = iniParser.Read("Loop", "nextMusicInterval", 20);
             exclusionCount.Value = iniParser.Read("Loop", "exclusion", 15);
             playBtnClickControl_playTime.Value = iniParser.Read("PlayerControll", "playTime", 10);
@@ -476,11 +476,8 @@ namespace ZenvaRel {
         /// </summary>
         private void NumBtn_Click__play(string btnNo) {
             var (target, seFilePathTextBox, volumeNumBox, loopCheckbox) = GetSeObject(btnNo);
-            var seFilePath = seFilePathTextBox.Text;
-            var volume = volumeNumBox.Value;
-            var doLoop = loopCheckbox.Checked;
 
-            SE_Play(btnNo, seFilePath, volume, doLoop);
+            SE_Play(btnNo, seFilePathTextBox.Text, volumeNumBox.Value, loopCheckbox.Checked);
             playBtn.Focus();
         }
 

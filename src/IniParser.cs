@@ -87,7 +87,7 @@ namespace ZenvaRel
             string input = Read(section, key);
             if (input == null)
             {
-                return Convert.ToDecimal(nvl);
+                return nvl;
             }
 
             return Convert.ToDecimal(input);

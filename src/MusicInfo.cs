@@ -32,8 +32,7 @@ namespace ZenvaRel
         private Track GetRandomTrack(TrackType trackType)
         {
             List<Track> typedTracks = GetTracks(trackType);
-            int Index = new Random().Next(0, typedTracks.Count);
-            return typedTracks[Index];
+            return typedTracks[new Random().Next(0, typedTracks.Count)];
         }
     }
 }

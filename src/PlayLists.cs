@@ -80,8 +80,7 @@ namespace ZenvaRel
         private void LoadPlayListFile__m3u_Origin(string filePath, string playlistFilename)
         {
             Regex regex = new Regex(@"^(.*?,)(.*)$");
-            int i = Convert.ToInt32(!IsExtensionM3U8(filePath));
-            using (StreamReader reader = new StreamReader(filePath, GetPlaylistEncoding(i)))
+            using (StreamReader reader = new StreamReader(filePath, GetPlaylistEncoding(Convert.ToInt32(!IsExtensionM3U8(filePath)))))
             {
                 string path = null;
                 string comment = string.Empty;
@@ -310,22 +309,22 @@ namespace ZenvaRel
             private double GetStartTime(string str)
             {
                 string st = RegStartTime.Replace(str, "$2");
-                return Convert.ToDouble(str.CompareTo(st) == 0 ? "0" : st);
+                return str.CompareTo(st) == 0 ? 0 : Convert.ToDouble(st);
             }
             private double GetStopTime(string str)
             {
                 string et = RegEndTime.Replace(str, "$2");
-                return Convert.ToDouble(str.CompareTo(et) == 0 ? "0" : et);
+                return str.CompareTo(et) == 0 ? 0 : Convert.ToDouble(et);
             }
             private decimal GetPlayLength(string str)
             {
                 string pl = RegPlayLength.Replace(str, "$2");
-                return Convert.ToDecimal(str.CompareTo(pl) == 0 ? "-1" : pl);
+                return str.CompareTo(pl) == 0 ? -1 : Convert.ToDecimal(pl);
             }
             private int GetVolume(string str)
             {
-                string pl = RegStartVolume.Replace(str, "$2");
-                return Convert.ToInt32(str.CompareTo(pl) == 0 ? "0" : pl);
+                string vol = RegStartVolume.Replace(str, "$2");
+                return str.CompareTo(vol) == 0 ? 0 : Convert.ToInt32(vol);
             }
         }
     }
