@@ -91,8 +91,7 @@ namespace PlaylistsNET.Content
             var playlist = new WplPlaylist();
             using (var reader = new StreamReader(stream, encoding ?? Encoding.UTF8))
             {
-                var doc = XDocument.Load(reader);
-                foreach (var media in doc.Descendants().Where(x => x.Name.LocalName == "media"))
+                foreach (var media in XDocument.Load(reader).Descendants().Where(x => x.Name.LocalName == "media"))
                 {
                     playlist.PlaylistEntries.Add(new WplPlaylistEntry
                     {
@@ -109,10 +108,10 @@ namespace PlaylistsNET.Content
     {
         public PlsPlaylist GetFromStream(Stream stream, Encoding encoding)
         {
-            var files = new SortedDictionary<int, PlsPlaylistEntry>();
+            var entries = new SortedDictionary<int, PlsPlaylistEntry>();
             PlsPlaylistEntry Entry(int no)
             {
-                if (!files.TryGetValue(no, out var entry)) files[no] = entry = new PlsPlaylistEntry();
+                if (!entries.TryGetValue(no, out var entry)) entries[no] = entry = new PlsPlaylistEntry();
                 return entry;
             }
             foreach (var raw in ContentReader.ReadLines(stream, encoding))
@@ -128,7 +127,7 @@ namespace PlaylistsNET.Content
                     Entry(titleNo).Title = value;
             }
             var playlist = new PlsPlaylist();
-            playlist.PlaylistEntries.AddRange(files.Values.Where(x => !string.IsNullOrEmpty(x.Path)));
+            playlist.PlaylistEntries.AddRange(entries.Values.Where(x => !string.IsNullOrEmpty(x.Path)));
             return playlist;
         }
     }

@@ -51,7 +51,7 @@ namespace ZenvaRel.Tests
                     Priv.Get<RadioButton>(form, "musicLoadMode_contest").Checked = true;
                     Assert.False(Priv.Get<Label>(form, "Alert_NoContestMode").Visible);
                     Assert.True(Priv.Get<Label>(form, "Alert_PlayModeNoRandom").Visible); // ランダム (逐次停止ではない)
-                    Priv.Get<ComboBox>(form, "playType").SelectedIndex = 7;
+                    Priv.Get<ComboBox>(form, "playType").SelectedIndex = (int)PlayTypes.Random_NextStop;
                     Assert.False(Priv.Get<Label>(form, "Alert_PlayModeNoRandom").Visible);
 
                     // 既定はサンバ・ALL: 該当なし
@@ -137,14 +137,14 @@ namespace ZenvaRel.Tests
             var tango = new PlayLists();
             tango.LoadPlayListFile__Contest(folder, "T", All);
             var log = new PlayLog();
-            Music(log, tango, 0);
+            LogPlay(log, tango, 0);
 
             Assert.Null(log.GetLastPlayedMusic(waltz.GetPlayLists()));
             Assert.Null(log.GetLastPlayedMusic(new PlayLists().GetPlayLists()));
 
-            Music(log, waltz, 1);
-            Music(log, waltz, 0);
-            Music(log, tango, 1);
+            LogPlay(log, waltz, 1);
+            LogPlay(log, waltz, 0);
+            LogPlay(log, tango, 1);
             Assert.Equal(waltz.GetPlayListItem(0).FileName, log.GetLastPlayedMusic(waltz.GetPlayLists()).FileName);
             Assert.Equal(tango.GetPlayListItem(1).FileName, log.GetLastPlayedMusic(tango.GetPlayLists()).FileName);
 
@@ -154,7 +154,7 @@ namespace ZenvaRel.Tests
             Assert.Null(log.GetLastPlayedMusic(waltzCD.GetPlayLists()));
         }
 
-        private static void Music(PlayLog log, PlayLists list, int idx)
+        private static void LogPlay(PlayLog log, PlayLists list, int idx)
         {
             var m = list.GetPlayListItem(idx);
             log.Play(m.FileDirectory, m.FileName, "0", m.PlaylistFilename);

@@ -15,7 +15,7 @@ namespace ZenvaRel.Tests
                 "H_01_1.Dat=   1   2   3   4|   5   6   7   8;H_02_7.Dat=   1   2   3   4   5   6");
             var form = App.Start("[Directory]\nmusic=" + App.NewDir("music") + "/\n[Load]\nmode=1\n");
             Form2 f2 = null;
-            Func<string, bool> main = name => (Priv.Get<Control>(form, name) as RadioButton)?.Checked ?? Priv.Get<CheckBox>(form, name).Checked;
+            Func<string, bool> mainChecked = name => (Priv.Get<Control>(form, name) as RadioButton)?.Checked ?? Priv.Get<CheckBox>(form, name).Checked;
             try
             {
                 UiThread.Run(() =>
@@ -36,32 +36,32 @@ namespace ZenvaRel.Tests
                     Priv.Get<ListBox>(f2, "heatList").SelectedIndex = 0;
                 });
                 // W 1H: 次も同じプログラムの W なので音量維持
-                UiThread.WaitUntil(() => main("Compe_Radio_Type__W"), 5000, "waltz");
+                UiThread.WaitUntil(() => mainChecked("Compe_Radio_Type__W"), 5000, "waltz");
                 UiThread.Run(() =>
                 {
-                    Assert.True(main("Compe_PlayListRdo_2") && main("Compe_Radio_Level__CD") && main("isVolumeKeep") && main("playLength_custom"));
+                    Assert.True(mainChecked("Compe_PlayListRdo_2") && mainChecked("Compe_Radio_Level__CD") && mainChecked("isVolumeKeep") && mainChecked("playLength_custom"));
                     Assert.Equal(30, Priv.Get<NumericUpDown>(form, "playLength").Value);
                     Assert.False(f2.GetContestTimetableDiffHeat());
                     Priv.Call(form, "CallForm2_UpdateControlHeatListNext");
                 });
                 // W 2H: 予定を超えたヒート, 次は T なので音量維持を外す
-                UiThread.WaitUntil(() => !main("isVolumeKeep"), 5000, "volume keep off");
+                UiThread.WaitUntil(() => !mainChecked("isVolumeKeep"), 5000, "volume keep off");
                 UiThread.Run(() =>
                 {
                     Assert.True(f2.GetContestTimetableDiffHeat());
                     Priv.Get<ListBox>(f2, "heatList").SelectedIndex = 3;
                 });
-                UiThread.WaitUntil(() => main("Compe_Radio_Type__T"), 5000, "tango");
+                UiThread.WaitUntil(() => mainChecked("Compe_Radio_Type__T"), 5000, "tango");
                 // T 2H の次は 002 の S 1H, その次の P 1H は第３ハイライト
                 UiThread.Run(() => Priv.Call(form, "CallForm2_UpdateControlHeatListNext"));
-                UiThread.WaitUntil(() => main("Compe_Radio_Type__S"), 5000, "samba");
+                UiThread.WaitUntil(() => mainChecked("Compe_Radio_Type__S"), 5000, "samba");
                 UiThread.Run(() =>
                 {
                     Assert.Equal(1, Priv.Get<ListBox>(f2, "timetableList").SelectedIndex);
                     Assert.False(f2.GetContestTimetableDiffHeat());
                     Priv.Call(form, "CallForm2_UpdateControlHeatListNext");
                 });
-                UiThread.WaitUntil(() => main("Compe_Radio_Type__P") && main("Compe_Radio_Type__P3"), 5000, "paso");
+                UiThread.WaitUntil(() => mainChecked("Compe_Radio_Type__P") && mainChecked("Compe_Radio_Type__P3"), 5000, "paso");
                 // 閉じると隠れる
                 UiThread.Run(() =>
                 {

@@ -10,13 +10,13 @@ namespace ZenvaRel.Tests
 {
     public class PlayTests
     {
-        private static T C<T>(Form1 form, string name) { return Priv.Get<T>(form, name); }
+        private static T Get<T>(Form1 form, string name) { return Priv.Get<T>(form, name); }
 
         private static double Position(Form1 form) { return Priv.Get<WMPLib.WindowsMediaPlayer>(form, "player").controls.currentPosition; }
 
         private static bool Playing(Form1 form) { return Priv.Get<bool>(form, "IsPlaying"); }
 
-        private static void Click(Form1 form, string button) { C<Button>(form, button).PerformClick(); }
+        private static void Click(Form1 form, string button) { Get<Button>(form, button).PerformClick(); }
 
         [Fact]
         public void Folder_SelectPlay_FadeoutAndStop_WritesLogRows()
@@ -30,10 +30,10 @@ namespace ZenvaRel.Tests
             {
                 UiThread.Run(() =>
                 {
-                    var parent = C<ListBox>(form, "musicList_parent");
+                    var parent = Get<ListBox>(form, "musicList_parent");
                     Assert.Equal(new[] { "2 Waltz", "10 Quick" }, parent.Items.Cast<string>());
                     parent.SelectedIndex = 0;
-                    var child = C<ListBox>(form, "musicList_child");
+                    var child = Get<ListBox>(form, "musicList_child");
                     Assert.Equal(new[] { "2 a [s1].wav", "10 b.wav" }, child.Items.Cast<string>());
                     child.SelectedIndex = 0;
                     Click(form, "playBtn");
@@ -42,24 +42,24 @@ namespace ZenvaRel.Tests
                 // [s1]: 1 秒の位置から始まり、時間・合計・バー・状態が動く
                 UiThread.WaitUntil(() => Playing(form), 5000, "playing");
                 Assert.InRange(UiThread.Run(() => Position(form)), 1.0, 1.8);
-                UiThread.WaitUntil(() => C<ProgressBar>(form, "play_progressBar").Value >= 13, 3000, "progress");
+                UiThread.WaitUntil(() => Get<ProgressBar>(form, "play_progressBar").Value >= 13, 3000, "progress");
                 UiThread.Run(() =>
                 {
-                    Assert.Equal("2 a [s1]", C<Label>(form, "musicName").Text);
-                    Assert.Equal("00:03", C<Label>(form, "playTime_total").Text);
-                    Assert.Matches("^00:0[12]$", C<Label>(form, "playTime_now").Text);
-                    Assert.Contains(">", C<Label>(form, "playStatus").Text);
+                    Assert.Equal("2 a [s1]", Get<Label>(form, "musicName").Text);
+                    Assert.Equal("00:03", Get<Label>(form, "playTime_total").Text);
+                    Assert.Matches("^00:0[12]$", Get<Label>(form, "playTime_now").Text);
+                    Assert.Contains(">", Get<Label>(form, "playStatus").Text);
                     Click(form, "stopBtn_fade");
                 });
 
                 // フェードアウト: 再生したまま音量が下がり、0 で止まる
-                UiThread.WaitUntil(() => C<NumericUpDown>(form, "volumeNow").Value < 60 && Playing(form), 3000, "fading");
+                UiThread.WaitUntil(() => Get<NumericUpDown>(form, "volumeNow").Value < 60 && Playing(form), 3000, "fading");
                 UiThread.WaitUntil(() => !Playing(form), 3000, "stopped after fade");
 
                 // ■: その場で止まる
                 UiThread.Run(() =>
                 {
-                    C<ListBox>(form, "musicList_child").SelectedIndex = 1;
+                    Get<ListBox>(form, "musicList_child").SelectedIndex = 1;
                     Click(form, "playBtn");
                 });
                 UiThread.WaitUntil(() => Playing(form) && Position(form) > 0.5, 5000, "second track");
@@ -67,9 +67,9 @@ namespace ZenvaRel.Tests
                 {
                     Click(form, "stopBtn");
                     Assert.False(Playing(form));
-                    Assert.Equal("STOP", C<Label>(form, "playStatus").Text);
-                    var write = C<Button>(form, "logFileWriteBtn");
-                    C<TabControl>(form, "tabControl1").SelectedTab = (TabPage)write.Parent.Parent; // 設定タブの「出力」
+                    Assert.Equal("STOP", Get<Label>(form, "playStatus").Text);
+                    var write = Get<Button>(form, "logFileWriteBtn");
+                    Get<TabControl>(form, "tabControl1").SelectedTab = (TabPage)write.Parent.Parent; // 設定タブの「出力」
                     write.PerformClick();
                 });
 
@@ -99,14 +99,14 @@ namespace ZenvaRel.Tests
             {
                 UiThread.Run(() =>
                 {
-                    C<ListBox>(form, "musicList_parent").SelectedIndex = 0;
-                    var child = C<ListBox>(form, "musicList_child");
+                    Get<ListBox>(form, "musicList_parent").SelectedIndex = 0;
+                    var child = Get<ListBox>(form, "musicList_child");
                     Assert.DoesNotContain("ワルツ [e1]", child.Items.Cast<string>()); // Shift_JIS を UTF-8 で読むと化ける
-                    C<ComboBox>(form, "playlistEncoding_m3u").SelectedIndex = 1;
+                    Get<ComboBox>(form, "playlistEncoding_m3u").SelectedIndex = 1;
                     Assert.Equal(new[] { "ワルツ [e1]", "タンゴ [l12]" }, child.Items.Cast<string>());
                     child.SelectedIndex = 0;
                     Click(form, "playBtn");
-                    Assert.Equal("ワルツ [e1]", C<Label>(form, "musicName").Text);
+                    Assert.Equal("ワルツ [e1]", Get<Label>(form, "musicName").Text);
                 });
 
                 // [e1]: 1 秒で止まる (曲は 4 秒)
@@ -118,10 +118,10 @@ namespace ZenvaRel.Tests
                 // [l12]: 演奏時間 12 秒のカスタムになる
                 UiThread.Run(() =>
                 {
-                    C<ListBox>(form, "musicList_child").SelectedIndex = 1;
+                    Get<ListBox>(form, "musicList_child").SelectedIndex = 1;
                     Click(form, "playBtn");
                 });
-                UiThread.WaitUntil(() => C<NumericUpDown>(form, "playLength").Value == 12 && C<RadioButton>(form, "playLength_custom").Checked, 3000, "play length from title");
+                UiThread.WaitUntil(() => Get<NumericUpDown>(form, "playLength").Value == 12 && Get<RadioButton>(form, "playLength_custom").Checked, 3000, "play length from title");
             }
             finally
             {

@@ -10,8 +10,7 @@ namespace ZenvaRel.Tests
         {
             UiThread.Run(() =>
             {
-                var tabs = Priv.Get<TabControl>(form, "tabControl1");
-                tabs.SelectedTab = Priv.Get<TabPage>(form, "tabPage4");
+                Priv.Get<TabControl>(form, "tabControl1").SelectedTab = Priv.Get<TabPage>(form, "tabPage4");
                 Priv.Get<Button>(form, button).PerformClick();
             });
         }
@@ -57,8 +56,8 @@ namespace ZenvaRel.Tests
                 {
                     Assert.Equal(60, Priv.Get<NumericUpDown>(form, "volumeNow").Value);
                     Assert.False(Priv.Get<CheckBox>(form, "isVolumeKeep").Checked);
-                    Assert.Equal(4, Priv.Get<ComboBox>(form, "playType").SelectedIndex);
-                    Assert.Equal(0, Priv.Get<ComboBox>(form, "titleDisplayType").SelectedIndex);
+                    Assert.Equal((int)PlayTypes.All_NextStop_ToHead, Priv.Get<ComboBox>(form, "playType").SelectedIndex);
+                    Assert.Equal((int)TitleDisplayType.Default, Priv.Get<ComboBox>(form, "titleDisplayType").SelectedIndex);
                     Assert.Equal(1.5m, Priv.Get<NumericUpDown>(form, "volumeKeep_FadeoutAfter").Value);
                     Assert.Equal("[DCSMPCM] Music Play.", Priv.Get<TextBox>(form, "UdpServerMsg__MusicPlay").Text);
                 });

@@ -43,7 +43,7 @@ namespace ZenvaRel.Tests
             {
                 created = new Control();
                 created.CreateControl();
-                var handle = created.Handle;
+                _ = created.Handle;
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) => AnswerDialogs();
                 timer.Start();

@@ -12,7 +12,7 @@ namespace ZenvaRel.Tests
         /// <summary>
         /// 127.0.0.1:18080 の Web API 代替を止め、versionJson を答えるもの (null なら止めたまま) に替える
         /// </summary>
-        private static Process Website(string versionJson)
+        private static Process RestartWebsite(string versionJson)
         {
             var field = typeof(App).GetField("website", BindingFlags.NonPublic | BindingFlags.Static);
             var running = (Process)field.GetValue(null);
@@ -33,7 +33,7 @@ namespace ZenvaRel.Tests
         public void UpdateButton_AnswersNewer_Latest_Failed()
         {
             const string newer = "{\"version\": \"1.0.1.0\", \"date\": \"2030/01/01\"}";
-            Website(newer);
+            RestartWebsite(newer);
             UiThread.Answer = text => DialogResult.No;
             UiThread.Messages.Clear();
             var form = App.Start("[Directory]\nmusic=" + App.NewDir("music") + "/\n[Load]\nmode=1\n");
@@ -46,7 +46,7 @@ namespace ZenvaRel.Tests
                     ("{\"version\": \"1.0.0.0\", \"date\": \"2026/12/01\"}", "最新バージョンを利用中です。"),
                     (null, "バージョンチェックに失敗しました。") })
                 {
-                    Website(json);
+                    RestartWebsite(json);
                     UiThread.Messages.Clear();
                     UiThread.Run(() =>
                     {
@@ -60,7 +60,7 @@ namespace ZenvaRel.Tests
             finally
             {
                 UiThread.Answer = text => DialogResult.Yes;
-                Website(null);
+                RestartWebsite(null);
                 App.StartWebsite();
                 App.Close(form);
             }

@@ -8,7 +8,7 @@ namespace ZenvaRel.Tests
 {
     public class WaveformTests
     {
-        private static T C<T>(Form1 form, string name) { return Priv.Get<T>(form, name); }
+        private static T Get<T>(Form1 form, string name) { return Priv.Get<T>(form, name); }
 
         [Fact]
         public void WaveRender_WaveformWhilePlaying_RedrawnOnResize_PlainBarForUnreadable()
@@ -28,16 +28,16 @@ namespace ZenvaRel.Tests
                     // 停止中に大きさを変えても、再生時の波形は表示の幅で描く
                     form.Width -= 120;
                     Priv.Call(form, "Form1_ResizeEnd", form, System.EventArgs.Empty);
-                    C<ListBox>(form, "musicList_parent").SelectedIndex = 0;
-                    C<ListBox>(form, "musicList_child").SelectedIndex = 0;
-                    C<Button>(form, "playBtn").PerformClick();
+                    Get<ListBox>(form, "musicList_parent").SelectedIndex = 0;
+                    Get<ListBox>(form, "musicList_child").SelectedIndex = 0;
+                    Get<Button>(form, "playBtn").PerformClick();
                 });
-                UiThread.WaitUntil(() => C<PictureBox>(form, "play_progressBox_All").Visible && C<PictureBox>(form, "play_progressBox_Now").BackgroundImage != null, 5000, "waveform");
+                UiThread.WaitUntil(() => Get<PictureBox>(form, "play_progressBox_All").Visible && Get<PictureBox>(form, "play_progressBox_Now").BackgroundImage != null, 5000, "waveform");
                 UiThread.Run(() =>
                 {
-                    var all = C<PictureBox>(form, "play_progressBox_All");
+                    var all = Get<PictureBox>(form, "play_progressBox_All");
                     var image = (Bitmap)all.BackgroundImage;
-                    Assert.False(C<ProgressBar>(form, "play_progressBar").Visible);
+                    Assert.False(Get<ProgressBar>(form, "play_progressBar").Visible);
                     Assert.Equal(all.Width, image.Width);
                     // 前半は大きな音、後半は無音
                     Assert.NotEqual(0, image.GetPixel(image.Width / 4, image.Height / 4).A);
@@ -45,37 +45,37 @@ namespace ZenvaRel.Tests
                 });
 
                 // 再生済みの色は再生位置まで
-                UiThread.WaitUntil(() => C<PictureBox>(form, "play_progressBox_Now").Width < C<PictureBox>(form, "play_progressBox_All").Width / 2, 3000, "played part from the start");
-                UiThread.WaitUntil(() => C<PictureBox>(form, "play_progressBox_Now").Width > C<PictureBox>(form, "play_progressBox_All").Width / 2, 3000, "played part grows");
+                UiThread.WaitUntil(() => Get<PictureBox>(form, "play_progressBox_Now").Width < Get<PictureBox>(form, "play_progressBox_All").Width / 2, 3000, "played part from the start");
+                UiThread.WaitUntil(() => Get<PictureBox>(form, "play_progressBox_Now").Width > Get<PictureBox>(form, "play_progressBox_All").Width / 2, 3000, "played part grows");
 
                 // ウィンドウの大きさを変えると新しい幅で描き直す
-                int before = UiThread.Run(() => C<PictureBox>(form, "play_progressBox_All").Width);
+                int before = UiThread.Run(() => Get<PictureBox>(form, "play_progressBox_All").Width);
                 int width = UiThread.Run(() =>
                 {
                     form.Width += 120;
                     Priv.Call(form, "Form1_ResizeEnd", form, System.EventArgs.Empty);
-                    return C<PictureBox>(form, "play_progressBox_All").Width;
+                    return Get<PictureBox>(form, "play_progressBox_All").Width;
                 });
                 Assert.Equal(before + 120, width);
-                UiThread.WaitUntil(() => C<PictureBox>(form, "play_progressBox_All").BackgroundImage?.Width == width, 3000, "redrawn at new width");
+                UiThread.WaitUntil(() => Get<PictureBox>(form, "play_progressBox_All").BackgroundImage?.Width == width, 3000, "redrawn at new width");
 
                 // 停止で通常のバーに戻る
                 UiThread.Run(() =>
                 {
-                    C<Button>(form, "stopBtn").PerformClick();
-                    Assert.True(C<ProgressBar>(form, "play_progressBar").Visible);
-                    Assert.False(C<PictureBox>(form, "play_progressBox_All").Visible);
+                    Get<Button>(form, "stopBtn").PerformClick();
+                    Assert.True(Get<ProgressBar>(form, "play_progressBar").Visible);
+                    Assert.False(Get<PictureBox>(form, "play_progressBox_All").Visible);
 
-                    C<ListBox>(form, "musicList_child").SelectedIndex = 1;
-                    C<Button>(form, "playBtn").PerformClick();
+                    Get<ListBox>(form, "musicList_child").SelectedIndex = 1;
+                    Get<Button>(form, "playBtn").PerformClick();
                 });
                 UiThread.WaitUntil(() => Priv.Get<bool>(form, "IsPlaying"), 3000, "playing the A-law WAV");
                 System.Threading.Thread.Sleep(500);
                 UiThread.Run(() =>
                 {
                     Assert.True(Priv.Get<bool>(form, "IsPlaying"));
-                    Assert.True(C<ProgressBar>(form, "play_progressBar").Visible);
-                    Assert.False(C<PictureBox>(form, "play_progressBox_All").Visible);
+                    Assert.True(Get<ProgressBar>(form, "play_progressBar").Visible);
+                    Assert.False(Get<PictureBox>(form, "play_progressBox_All").Visible);
                 });
             }
             finally
