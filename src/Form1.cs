@@ -576,10 +576,10 @@ namespace ZenvaRel
                 seFadeout.Value = 5;
                 if (await CheckIfCompatibleVersion(new Version(Unified.UPDATE_NETSTANDARD.Replace("v", "")), SharedForms.Status.Website_Status.no_login))
                 {
-                    SharedForms.Login_Form2 LoginForm = new SharedForms.Login_Form2();
-                    LoginForm.SetAccountStatus(SharedForms.Status.Website_Status.no_login);
-                    var dialogresult = LoginForm.ShowDialog(this);
-                    LoginForm.Dispose();
+                    SharedForms.Login_Form2 loginForm = new SharedForms.Login_Form2();
+                    loginForm.SetAccountStatus(SharedForms.Status.Website_Status.no_login);
+                    loginForm.ShowDialog(this);
+                    loginForm.Dispose();
                 }
                 await CheckUpdate_Appcustom();
             }
