@@ -738,7 +738,7 @@ namespace ZenvaRel
 
             for (int i = 0; i < s.Length; i += splitByte)
             {
-                ret.Add(s.Substring(i, Math.Min(4, s.Length - i)).Trim());
+                ret.Add(s.Substring(i, Math.Min(splitByte, s.Length - i)).Trim());
             }
 
             return ret.Where(x => !string.IsNullOrWhiteSpace(x)).ToList();

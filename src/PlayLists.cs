@@ -196,7 +196,7 @@ namespace ZenvaRel
                 playList = playList.Where(x => regexFilter.IsMatch(x.ExSettings)).OrderBy(x => x.ListIndex).Select((x, i) => { x.ListIndex = i; return x; }).ToList();
             }
         }
-        public void LoadDirectory(string directory, string contestFilter = "")
+        public void LoadDirectory(string directory, string playlistFilename = "")
         {
             playList.Clear();
             var dirInfo = new DirectoryInfo(directory);
@@ -207,7 +207,7 @@ namespace ZenvaRel
                 if (!CheckExtension(file))
                     continue;
 
-                playList.Add(new Music(playList.Count, file.FullName, contestFilter));
+                playList.Add(new Music(playList.Count, file.FullName, playlistFilename));
             }
         }
         public List<string> GetMusicList(bool isForceTitle_forFile)
